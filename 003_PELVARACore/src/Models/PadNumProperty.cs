@@ -1,0 +1,10 @@
+namespace PELVARA.Core.Models
+{
+    /// <summary>
+    /// Numbering starts at one, so zero is never a valid property.
+    /// </summary>
+    public enum PadNumProperty
+    {
+        CompPinRef = 1,
+    }
+}

@@ -1,0 +1,12 @@
+namespace PELVARA.Core.Models
+{
+    /// <summary>
+    /// Numbering starts at one, so zero is never a valid property.
+    /// </summary>
+    public enum TemplateDataProperty
+    {
+        Origin = 1,
+        VarName,
+        VarData,
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using Builder.Base;
+using Builder.Base.db;
+using Builder.PDF.Core;
+
+
+internal sealed class BatchQueue { }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+using Builder.Base.db;
+using Builder.Base;
+
+
+internal sealed class BlankModel
+{
+}

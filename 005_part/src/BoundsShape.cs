@@ -1,0 +1,20 @@
+using Builder.Base.db;
+
+internal sealed partial class BoundsShape : ShapeBase
+{
+    private double left;
+    private double top;
+    private double right;
+    private double bottom;
+
+    /// <summary>
+    /// Each edge is set through its setter, in the order left, top, right, bottom.
+    /// </summary>
+    internal BoundsShape(double leftValue, double topValue, double rightValue, double bottomValue)
+    {
+        SetLeft(leftValue);
+        SetTop(topValue);
+        SetRight(rightValue);
+        SetBottom(bottomValue);
+    }
+}

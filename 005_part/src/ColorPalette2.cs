@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using Builder.Base.db;
+
+public sealed class ColorPalette2
+{
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+public sealed partial class ConfirmForm : Form
+{
+    public ConfirmForm()
+    {
+        // The controls exist only after this call.
+        cnn();
+    }
+}

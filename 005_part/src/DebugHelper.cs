@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using Builder.Base.db;
+
+
+internal sealed class DebugHelper
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members, so nothing depends on its state.
+/// </summary>
+internal sealed class EmptyHolderEo
+{
+}

@@ -1,0 +1,11 @@
+using Builder.Base.editor;
+
+/// <summary>
+/// Holds no state.
+/// </summary>
+internal sealed class HelperJ
+{
+    public HelperJ()
+    {
+    }
+}

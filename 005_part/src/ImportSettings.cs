@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using Builder.Base.db;
+
+internal sealed class ImportSettings
+{
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+using Builder.Base;
+using Builder.Base.db;
+
+
+internal sealed class InitHelper
+{
+}

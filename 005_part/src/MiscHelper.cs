@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using Builder.Base.db;
+using Builder.Base;
+
+internal sealed class MiscHelper
+{
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using Builder.Base.db;
+
+
+
+
+internal sealed class NoteFactory
+{
+}

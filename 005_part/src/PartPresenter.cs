@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Builder.Base.db;
+
+internal sealed partial class PartPresenter
+{
+    private ColumnNames columns;
+    private TableBinding binding;
+    private DocumentSession session;
+    private Dictionary<PinCheckError, ld> errorResults = [];
+    private TextFilter filter = new();
+    private StringRegistry registry = new();
+
+    /// <summary>
+    /// Commands are registered only while the shared table is empty, so each registration runs once
+    /// per process.
+    /// </summary>
+    internal PartPresenter()
+    {
+        if (commands.Count == 0)
+        {
+            RegisterCommands();
+        }
+        filter.hjo(registry);
+    }
+
+    /// <summary>
+    /// Static, so every presenter shares the same command table.
+    /// </summary>
+    private static Dictionary<PinCheckError, CommandDescriptor> commands = [];
+
+    internal static string[] styleNames = new[] { StringLookup.lho(-537335930), StringLookup.lho(-537335907) };
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using Builder.Base;
+using Builder.Base.db;
+
+public sealed class ProjectSummary
+{
+}

@@ -1,0 +1,18 @@
+internal sealed partial class RectangleSegment : ShapeBase
+{
+    private double left;
+    private double top;
+    private double right;
+    private double bottom;
+
+    /// <summary>
+    /// Each side is set through its own call, in the order left, top, right, bottom.
+    /// </summary>
+    internal RectangleSegment(double left, double top, double right, double bottom)
+    {
+        fis(left);
+        fit(top);
+        fiu(right);
+        fiv(bottom);
+    }
+}

@@ -1,0 +1,43 @@
+internal sealed partial class ScaledPart : GeometryBase
+{
+    protected double Length;
+
+    protected double Depth;
+
+    protected double Thickness;
+
+    protected double Factor = 0.99d;
+
+    protected double Offset;
+
+    protected double Margin;
+
+    protected double Spacing;
+
+    protected double Ratio;
+
+    protected double Tolerance;
+
+    internal ScaledPart(string name, Vector3D position, double length, double depth, double thickness, double factor = 0d, double offset = 0d, bool flag = false) : base(name, position)
+    {
+        this.Length = length;
+        this.Depth = depth;
+        this.Thickness = thickness;
+        // A zero argument means "not given", so Factor keeps its default of 0.99 and an explicit
+        // zero can never be set.
+        if (factor != 0)
+        {
+            this.Factor = factor;
+        }
+        if (offset != 0)
+        {
+            this.Offset = offset;
+        }
+        // With the default factor this is always true unless a negative factor is passed, so
+        // scaling normally runs.
+        if (this.Factor > 0 || this.Offset > 0)
+        {
+            this.ApplyScaling(flag);
+        }
+    }
+}

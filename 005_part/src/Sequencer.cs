@@ -1,0 +1,11 @@
+using Builder.Base.Spice;
+using Builder.Base.Spice.Parsers;
+
+internal sealed class Sequencer
+{
+    static int counter;
+
+    public Sequencer()
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using Builder.Base.db;
+
+public sealed partial class SimpleDialogForm : Form, INameValidator
+{
+    /// <summary>
+    /// Also implements INameValidator, so the form can be handed to code that validates names.
+    /// </summary>
+    private System.ComponentModel.IContainer components;
+    private Button button1;
+    private TextBox textBox1;
+    private Button button2;
+
+    /// <summary>
+    /// Builds only the designer controls.
+    /// </summary>
+    public SimpleDialogForm()
+    {
+        InitializeComponent();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Empty class with only a public no-argument constructor.
+/// </summary>
+internal sealed class TextFormatter
+{
+    public TextFormatter()
+    {
+    }
+}

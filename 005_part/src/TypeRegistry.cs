@@ -1,0 +1,6 @@
+using Builder.Base;
+using Builder.Base.db;
+
+internal sealed class TypeRegistry
+{
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+public sealed partial class ValueEntryForm : Form
+{
+    public ValueEntryForm()
+    {
+        // The controls exist only after this call.
+        bxm();
+    }
+}

@@ -1,0 +1,11 @@
+using Builder.Base.db;
+
+/// <summary>
+/// Holds no state.
+/// </summary>
+internal sealed class ViewHolderA
+{
+    public ViewHolderA()
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using AD.Package.Utility.Service.MeasurementProtocol;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace AD.Package.Utility.Services;
+
+public static class ServiceCollectionsExtensions
+{
+    /// <summary>
+    /// Binds the named section on each options resolution and registers the service as scoped, so
+    /// one instance per request scope.
+    /// </summary>
+    public static IServiceCollection AddMeasurementProtocolServices(
+        this IServiceCollection services,
+        IConfiguration configuration,
+        string configurationName = "MeasurementProtocolSettings")
+    {
+        // An absent section binds nothing, leaving every setting null rather than failing at
+        // startup.
+        services.Configure<MeasurementProtocolSettings>(c => configuration.GetSection(configurationName).Bind(c));
+
+        services.AddScoped<IMeasurementProtocolService, MeasurementProtocolService>();
+
+        return services;
+    }
+}
