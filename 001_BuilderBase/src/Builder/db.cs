@@ -1,4 +1,3 @@
-using Builder.Core;
 using System.Windows.Forms;
 using System.Collections;
 using System.Drawing.Printing;

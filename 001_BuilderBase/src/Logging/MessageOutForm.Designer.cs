@@ -76,7 +76,7 @@ namespace Builder.Base.Logging
             this.Controls.Add(this.okBtn);
             this.Controls.Add(this.viewLogBtn);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = System.Drawing.SystemIcons.Information;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "MessageOutForm";

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Builder.Base.CanvasNS;
 using Builder.Base.db;
 
 namespace Builder.Base.Utils

@@ -1,7 +1,6 @@
 using System;
 
 using Builder.Base.db;
-using Builder.Base.Edit;
 
 namespace Builder.Base.Utils
 {

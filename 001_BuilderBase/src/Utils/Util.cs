@@ -1,7 +1,5 @@
 using System;
 using Builder.Base.db;
-using Builder.GDSBuildUtils;
-using Builder.Symbol;
 using static Builder.Base.db.Pair;
 
 namespace Builder.Base.Utils;

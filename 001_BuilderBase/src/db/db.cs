@@ -1,4 +1,3 @@
-using Builder.Base.Util;
 using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 

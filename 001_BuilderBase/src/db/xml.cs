@@ -1,10 +1,8 @@
-using Builder.Base.gui;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Reflection.PortableExecutable;
 using System.Windows.Forms;
 
 namespace Builder.Base.db

@@ -65,9 +65,8 @@ namespace PELVARA.Core.IO.BXL
             // otherwise request a huge allocation.
             var output = new StringBuilder((int)Math.Min(decodedDataSize, (long)m_Data.Count() * 8));
 
-            // Decoding stops by byte position, not by the decoded length, so the last two bytes
-            // are never started.
-            while (m_CurrentByteIndex < (m_Data.Count() - 2))
+            // Decoding stops once the header's length is reached.
+            while (output.Length < decodedDataSize)
             {
                 var nodeIndex = 0;
                 // Only leaves have non-negative values, so a descent from the root ends at a byte

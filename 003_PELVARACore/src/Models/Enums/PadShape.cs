@@ -41,6 +41,18 @@ namespace PELVARA.Core.Models.Enums
         /// <summary>
         /// polygon or donut custom shape
         /// </summary>
-        Other
+        Other,
+        /// <summary>
+        /// shape not given; added after Other so the stored numbers stay
+        /// </summary>
+        Unknown,
+        /// <summary>
+        /// drill hole
+        /// </summary>
+        Drill,
+        /// <summary>
+        /// oval pad
+        /// </summary>
+        Oval
     }
 }
