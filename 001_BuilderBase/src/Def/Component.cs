@@ -125,7 +125,7 @@ namespace Builder.Base.Def
             else if (code.StartsWith("TSSOP")) return TSSOP;
             else if (code.StartsWith("TSOP")) return TSOP;
             else if (code.StartsWith("SON")) return SON;
-            else if (code.StartsWith("PSON")) return SON;
+            else if (code.StartsWith("PSON")) return PSON;
             else if (code.StartsWith("SOD")) return SOD;
             else if (code.StartsWith("SOT")) return SOT;
             else if (code.StartsWith("TO")) return TO;

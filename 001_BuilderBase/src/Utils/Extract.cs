@@ -791,12 +791,12 @@ namespace Builder.Base.Utils
       if (parent == null || child == null)
         return;
 
-      // Only xy1 is seeded from the point; xy2 stays at zero and grows through the comparisons
-      // below. A point at (5, 5) gives a box from (5, 5) to (5, 5).
+      // An empty parent is seeded with the point as both corners, so a point at (-5, -5) gives a
+      // box from (-5, -5) to (-5, -5) that does not reach back to the origin.
       if (parent.xy1.x == 0 && parent.xy1.y == 0 && parent.xy2.x == 0 && parent.xy2.y == 0)
       {
-        parent.xy1.x = child.x;
-        parent.xy1.y = child.y;
+        parent.xy1.x = parent.xy2.x = child.x;
+        parent.xy1.y = parent.xy2.y = child.y;
       }
 
       if (child.x < parent.xy1.x) parent.xy1.x = child.x;
@@ -812,8 +812,8 @@ namespace Builder.Base.Utils
 
       if (parent.xy1.x == 0 && parent.xy1.y == 0 && parent.xy2.x == 0 && parent.xy2.y == 0)
       {
-        parent.xy1.x = x;
-        parent.xy1.y = y;
+        parent.xy1.x = parent.xy2.x = x;
+        parent.xy1.y = parent.xy2.y = y;
       }
 
       if (x < parent.xy1.x) parent.xy1.x = x;

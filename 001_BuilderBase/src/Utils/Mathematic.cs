@@ -370,10 +370,10 @@ namespace Builder.Base.Utils
                 }
                 case (2):
                 {
-                    // x is 0 on the +y axis, so y/x is infinity. Atan gives 90, and adding 180
-                    // makes 270, not 90. The result then points the wrong way.
+                    // On the +y axis x is 0 and y/x is infinity, so the angle is taken as -90,
+                    // which plus 180 gives 90.
                     double rslt = (double)y / (double) x;
-                    double rslt1 = Math.Atan(rslt);
+                    double rslt1 = x == 0 ? -Math.PI / 2 : Math.Atan(rslt);
                     double rslt2 = rslt1 * 57.2957796;
                     double h = Math.Sqrt(Math.Pow((double)x, 2) + Math.Pow((double)y, 2));
                     rslt2 = 180 + rslt2 + deg;
