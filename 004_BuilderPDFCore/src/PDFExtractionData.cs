@@ -463,9 +463,7 @@ namespace Builder.PDF.Core
                 {
                     toTable.Rows[row][col] = extractedTable.Rows[r][c];
 
-                    // This tests only whether the source column has any negated cell, so every
-                    // cell in such a column is marked in the target.
-                    if (negateDict.ContainsKey(c))
+                    if (isCellNegated(r, c))
                         markCellAsNegated(toNegateDict, row, col);
                 }
             }
@@ -510,9 +508,8 @@ namespace Builder.PDF.Core
                 if (!toNegateDict.ContainsKey(dataTableCol))
                     toNegateDict[dataTableCol] = new List<int>();
 
-                // Row indices stay local to this extraction and are not shifted by the rows
-                // already in the target.
-                toNegateDict[dataTableCol].AddRange(negateDict[col]);
+                // Row indices are shifted past the rows the target held before this extraction.
+                toNegateDict[dataTableCol].AddRange(negateDict[col].Select(r => r + prevRowCnt));
 
             }
 

@@ -164,22 +164,19 @@ namespace PELVARA.Core.IO.XLR
                 switch (PadShapeInstance.ConvertProperty(next.Key))
                 {
                     case PadShapeInstanceProperty.Width:
-                        // float.Parse uses the current culture here. Text pad stack and style
-                        // values elsewhere are parsed with InvariantCulture, so a comma-decimal
-                        // culture can read these numbers differently.
-                        padShape.Width = float.Parse(next.Value);
+                        padShape.Width = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadShapeInstanceProperty.Height:
-                        padShape.Height = float.Parse(next.Value);
+                        padShape.Height = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadShapeInstanceProperty.SpokeWidth:
-                        padShape.SpokeWidth = float.Parse(next.Value);
+                        padShape.SpokeWidth = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadShapeInstanceProperty.OffsetX:
-                        padShape.OffsetX = float.Parse(next.Value);
+                        padShape.OffsetX = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadShapeInstanceProperty.OffsetY:
-                        padShape.OffsetY = float.Parse(next.Value);
+                        padShape.OffsetY = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
 
                     case PadShapeInstanceProperty.PadType:
@@ -215,10 +212,10 @@ namespace PELVARA.Core.IO.XLR
                 switch (PadStack.ConvertProperty(next.Key))
                 {
                     case PadStackProperty.HoleDiameter:
-                        padStack.HoleDiameter = float.Parse(next.Value);
+                        padStack.HoleDiameter = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadStackProperty.HoleWidth:
-                        padStack.HoleWidth = float.Parse(next.Value);
+                        padStack.HoleWidth = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadStackProperty.HoleHeight:
                         // HoleHeight, the hole offsets, Surface, Plated and IsVia are kept as raw
@@ -252,10 +249,10 @@ namespace PELVARA.Core.IO.XLR
                         padStack.Complex = Convert.ToBoolean(next.Value);
                         break;
                     case PadStackProperty.LeadSize:
-                        padStack.LeadSize = double.Parse(next.Value);
+                        padStack.LeadSize = double.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadStackProperty.Rotation:
-                        padStack.Rotation = float.Parse(next.Value);
+                        padStack.Rotation = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case PadStackProperty.StartRange:
                         padStack.StartRange = next.Value;
@@ -577,12 +574,10 @@ namespace PELVARA.Core.IO.XLR
                         attribute.IsFlipped = Convert.ToBoolean(next.Value);
                         break;
                     case AttributeProperty.Rotate:
-                        // Rotate and Width use float.Parse with the current culture, unlike the
-                        // invariant parsing used for text and line values.
-                        attribute.Rotate = float.Parse(next.Value);
+                        attribute.Rotate = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case AttributeProperty.Width:
-                        attribute.Width = float.Parse(next.Value);
+                        attribute.Width = float.Parse(next.Value, CultureInfo.InvariantCulture);
                         break;
                     case AttributeProperty.Number:
                         attribute.Number = Convert.ToInt32(next.Value);
