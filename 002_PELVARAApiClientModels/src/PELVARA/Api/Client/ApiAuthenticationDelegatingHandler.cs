@@ -20,11 +20,9 @@ namespace PELVARA.Api.Client
     {
         /// <summary>
         /// Builds its own token manager rather than taking one from the container, so each handler
-        /// instance has a separate manager. The logger cast only succeeds if the supplied instance
-        /// also implements the manager's logger type; otherwise an InvalidCastException is thrown
-        /// here.
+        /// instance has a separate manager; the manager gets its own logger.
         /// </summary>
-        public ApiAuthCodeAuthenticationDelegatingHandler(IHttpClientFactory clientFactory, IAuthCodeLoginProvider authCodeLoginProvider, AccessTokensCacheManager accessTokensCacheManager, IOptions<ApiSettings> settings, ILogger<ApiAuthCodeAuthenticationDelegatingHandler> logger) : base(new AuthCodeAuthenticationTokenManager(clientFactory, authCodeLoginProvider, accessTokensCacheManager, settings, (ILogger<AuthCodeAuthenticationTokenManager>)logger), logger)
+        public ApiAuthCodeAuthenticationDelegatingHandler(IHttpClientFactory clientFactory, IAuthCodeLoginProvider authCodeLoginProvider, AccessTokensCacheManager accessTokensCacheManager, IOptions<ApiSettings> settings, ILogger<ApiAuthCodeAuthenticationDelegatingHandler> logger, ILogger<AuthCodeAuthenticationTokenManager> tokenManagerLogger) : base(new AuthCodeAuthenticationTokenManager(clientFactory, authCodeLoginProvider, accessTokensCacheManager, settings, tokenManagerLogger), logger)
         {
         }
     }
