@@ -1,0 +1,108 @@
+// Stub (not part of the program): the part-library API of the stand-in server, at /api/v1, over
+// the parts of a PartFolder: manufacturers, part search (filtered by the query and manufacturer,
+// paged with start and limit), part details with symbol/footprint previews drawn from the part's
+// own file, and export/bxl returning that file. Errors come as {"error_id","error_message"}, 404
+// where nothing is found.
+using System;
+using System.Linq;
+using System.Net;
+using PELVARA.Core.Models;
+
+namespace Stubs.PartLibrary
+{
+    public class PartLibraryApi
+    {
+        public const string Root = "/api/v1";
+        private readonly PartFolder m_Parts;
+
+        public PartLibraryApi(StubServer server, PartFolder parts)
+        {
+            m_Parts = parts;
+            server.Map("GET", Root + "/parts/manufacturers", _ => Manufacturers());
+            server.Map("GET", Root + "/parts/part_search", PartSearch);
+            server.Map("GET", Root + "/parts", PartDetails);
+            server.Map("GET", Root + "/export/bxl", DownloadBxl);
+        }
+
+        private Reply Manufacturers() =>
+            Reply.Json(m_Parts.Parts.GroupBy(p => p.ManufacturerUid).Select(g => g.First()).OrderBy(p => p.Manufacturer)
+                .Select(p => new { uid = p.ManufacturerUid, name = p.Manufacturer, logo_url = (string)null, site_url = (string)null }));
+
+        private Reply PartSearch(HttpListenerRequest request)
+        {
+            var query = request.QueryString;
+            var text = (query["q"] ?? "").Trim();
+            Guid? manufacturer = query["mfr_uuid"] != null ? Guid.Parse(query["mfr_uuid"]) : (Guid?)null;
+            var hits = m_Parts.Parts
+                .Where(p => manufacturer == null || p.ManufacturerUid == manufacturer)
+                .Where(p => text.Length == 0 || p.Mpn.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0 ||
+                            p.Manufacturer.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                .OrderBy(p => p.Mpn, StringComparer.OrdinalIgnoreCase).ToList();
+            var start = int.TryParse(query["start"], out var s) ? Math.Max(s, 0) : 0;
+            var limit = int.TryParse(query["limit"], out var l) ? Math.Max(l, 0) : hits.Count;
+            return Reply.Json(new
+            {
+                hits = hits.Count,
+                results = hits.Skip(start).Take(limit).Select(p => new
+                {
+                    uid = p.Uid,
+                    manufacturer = p.Manufacturer,
+                    mpn = p.Mpn,
+                    symbol_available = p.Component.AttachedSymbols.Any(a => a.ReferencedSymbol != null),
+                    footprint_available = p.Component.ReferencedPattern != null,
+                    threed_available = false
+                })
+            });
+        }
+
+        private Reply PartDetails(HttpListenerRequest request)
+        {
+            var part = FindPart(request.QueryString["uid"]);
+            if (part == null)
+            {
+                return Reply.Error(404, "NotFoundError", "No part with uid " + request.QueryString["uid"]);
+            }
+
+            var previews = request.QueryString["previews_required"];
+            var symbols = previews == "Symbol"
+                ? part.Component.AttachedSymbols.Where(a => a.ReferencedSymbol != null).Select(a => new
+                {
+                    part_number = a.PartNumber,
+                    type = a.AltType,
+                    name = a.ReferencedSymbol.Name,
+                    format = "png",
+                    data = PreviewRenderer.Render(a.ReferencedSymbol.ShapeObjects, a.ReferencedSymbol.Pins, null),
+                    preview_url = (string)null
+                }).ToArray()
+                : null;
+            var pattern = part.Component.ReferencedPattern;
+            var footprints = previews == "Footprint" && pattern != null
+                ? new[] { new { name = pattern.Name, type = "Normal", format = "png", data = PreviewRenderer.Render(pattern.ShapeObjects, null, pattern.Pads), preview_url = (string)null } }
+                : null;
+            return Reply.Json(new
+            {
+                uid = part.Uid,
+                mfr_uid = part.ManufacturerUid,
+                manufacturer = part.Manufacturer,
+                mpn = part.Mpn,
+                mpn_pdp = (string)null,
+                ul_url = (string)null,
+                distributor_part_numbers = new object[0],
+                reference_designs = new object[0],
+                preview_data = new { symbol_previews = symbols, footprint_previews = footprints },
+                threed_available = false,
+                threed_preview_url = ""
+            });
+        }
+
+        private Reply DownloadBxl(HttpListenerRequest request)
+        {
+            var part = FindPart(request.QueryString["part_uuid"]);
+            return part == null
+                ? Reply.Error(404, "NotFoundError", "No part with uid " + request.QueryString["part_uuid"])
+                : Reply.File(System.IO.File.ReadAllBytes(part.FilePath));
+        }
+
+        private StubPart FindPart(string uid) => Guid.TryParse(uid, out var guid) ? m_Parts.Find(guid) : null;
+    }
+}

@@ -1,0 +1,37 @@
+// Stub (not part of the program): settings of the stand-in server in stubs/, read from
+// stubsettings.json: the port it binds on 127.0.0.1, the folder of .bxl part files, and the one
+// client (and the users of the password grant) its sign-in stand-in issues tokens for.
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace Stubs.PartLibrary
+{
+    public class StubSettings
+    {
+        public int Port { get; set; } = 5080;
+        public string PartsFolder { get; set; } = "parts";
+        public string ClientId { get; set; }
+        public string ClientSecret { get; set; }
+        public string CallbackUrl { get; set; }
+        public string Scopes { get; set; }
+        public int TokenLifetimeSeconds { get; set; } = 3600;
+        public Dictionary<string, string> Users { get; set; } = new Dictionary<string, string>();
+
+        /// <summary>
+        /// The address the server answers on; the sign-in authority and the API's BaseUrl alike.
+        /// </summary>
+        [JsonIgnore]
+        public string BaseUrl => $"http://127.0.0.1:{Port}";
+
+        /// <summary>
+        /// Reads the file; a relative PartsFolder is taken from the file's own folder.
+        /// </summary>
+        public static StubSettings Load(string path)
+        {
+            var settings = JsonConvert.DeserializeObject<StubSettings>(File.ReadAllText(path));
+            settings.PartsFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), settings.PartsFolder);
+            return settings;
+        }
+    }
+}
