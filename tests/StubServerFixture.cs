@@ -51,12 +51,18 @@ AttachedFiles : 0
 
         Settings = StubSettings.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "stubsettings.json"));
         Settings.PartsFolder = folder;
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        Settings.Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        Settings.Port = FreePort();
         Server = new StubServer(Settings);
         Server.Start();
+    }
+
+    public static int FreePort()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
     }
 
     /// <summary>The client's ApiSettings section, pointing at this server.</summary>

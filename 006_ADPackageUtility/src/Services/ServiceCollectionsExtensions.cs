@@ -7,8 +7,8 @@ namespace AD.Package.Utility.Services;
 public static class ServiceCollectionsExtensions
 {
     /// <summary>
-    /// Binds the named section on each options resolution and registers the service as scoped, so
-    /// one instance per request scope.
+    /// Binds the named section on each options resolution and registers the service as a typed
+    /// HttpClient, so it gets the HttpClient its constructor takes.
     /// </summary>
     public static IServiceCollection AddMeasurementProtocolServices(
         this IServiceCollection services,
@@ -19,7 +19,7 @@ public static class ServiceCollectionsExtensions
         // startup.
         services.Configure<MeasurementProtocolSettings>(c => configuration.GetSection(configurationName).Bind(c));
 
-        services.AddScoped<IMeasurementProtocolService, MeasurementProtocolService>();
+        services.AddHttpClient<IMeasurementProtocolService, MeasurementProtocolService>();
 
         return services;
     }
