@@ -32,7 +32,17 @@ namespace Stubs.PartLibrary
         {
             var query = request.QueryString;
             var text = (query["q"] ?? "").Trim();
-            Guid? manufacturer = query["mfr_uuid"] != null ? Guid.Parse(query["mfr_uuid"]) : (Guid?)null;
+            Guid? manufacturer = null;
+            if (query["mfr_uuid"] != null)
+            {
+                if (!Guid.TryParse(query["mfr_uuid"], out var mfr))
+                {
+                    return Reply.Error(400, "ValidationError", "mfr_uuid is not a uid: " + query["mfr_uuid"]);
+                }
+
+                manufacturer = mfr;
+            }
+
             var hits = m_Parts.Parts
                 .Where(p => manufacturer == null || p.ManufacturerUid == manufacturer)
                 .Where(p => text.Length == 0 || p.Mpn.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0 ||

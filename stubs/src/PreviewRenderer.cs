@@ -51,8 +51,12 @@ namespace Stubs.PartLibrary
             var all = strokes.SelectMany(s => s).ToList();
             var minX = all.Count > 0 ? all.Min(p => p.X) : 0;
             var minY = all.Count > 0 ? all.Min(p => p.Y) : 0;
-            var extent = all.Count > 0 ? Math.Max(all.Max(p => p.X) - minX, all.Max(p => p.Y) - minY) : 0;
-            var scale = extent > 0 ? (Size - 2 * Margin) / extent : 1;
+            var width = all.Count > 0 ? all.Max(p => p.X) - minX : 0;
+            var height = all.Count > 0 ? all.Max(p => p.Y) - minY : 0;
+            var scale = Math.Max(width, height) > 0 ? (Size - 2 * Margin) / Math.Max(width, height) : 1;
+            // centred in the image
+            var left = (Size - width * scale) / 2;
+            var bottom = (Size + height * scale) / 2;
             using (var bitmap = new Bitmap(Size, Size))
             using (var graphics = Graphics.FromImage(bitmap))
             using (var pen = new Pen(Color.Black, 2))
@@ -62,7 +66,7 @@ namespace Stubs.PartLibrary
                 foreach (var stroke in strokes)
                 {
                     // y grows upwards in the part file and downwards in the image
-                    graphics.DrawLines(pen, stroke.Select(p => new PointF((float)(Margin + (p.X - minX) * scale), (float)(Size - Margin - (p.Y - minY) * scale))).ToArray());
+                    graphics.DrawLines(pen, stroke.Select(p => new PointF((float)(left + (p.X - minX) * scale), (float)(bottom - (p.Y - minY) * scale))).ToArray());
                 }
 
                 bitmap.Save(png, ImageFormat.Png);

@@ -41,11 +41,6 @@ namespace Stubs.PartLibrary
         public bool IsIssuedAccessToken(string token) =>
             token != null && m_AccessTokens.TryGetValue(token, out var grant) && grant.ExpiresAt > DateTime.UtcNow;
 
-        /// <summary>
-        /// The subject (user name, or the client id for client_credentials) a token was issued to.
-        /// </summary>
-        public string SubjectOf(string token) => m_AccessTokens.TryGetValue(token ?? "", out var grant) ? grant.Subject : null;
-
         private Reply Discovery()
         {
             var issuer = m_Settings.BaseUrl;
