@@ -93,6 +93,8 @@ public class ULApiService {
     public async Task<Library> GetULLibrary(Guid partGuid) {
         Library library = new Library();
         Stream bxlStream = await GetBxl(partGuid);
+        // No BXL (a 404 or a failed call) gives no library.
+        if (bxlStream == null) return null;
         // The scanner is disposed as soon as reading ends. The library then holds everything that
         // was read.
         using (IScanner scanner = BaseScanner.Create(bxlStream)) {
@@ -104,7 +106,7 @@ public class ULApiService {
     public async Task<Stream> GetBxl(Guid partGuid) {
         Stream bxlFileStream = null;
         DataFoundResponse<Stream> bxlResult = await this.apiService.Export_DownloadBXL(partGuid);
-        if (bxlResult.Success) {
+        if (bxlResult.HasData) {
             bxlFileStream = bxlResult.Data;
         }
         return bxlFileStream;
@@ -116,7 +118,7 @@ public class ULApiService {
         Guid partGuid = new Guid(partId);
         SymbolPreviewData result = null;
         DataFoundResponse<PartDetailsResult> partDetailsResult = await this.apiService.Parts_PartDetails(partGuid, PreviewRequired.Symbol);
-        if (partDetailsResult.Success) {
+        if (partDetailsResult.HasData) {
             PreviewData previewData = partDetailsResult.Data.PreviewData;
             // Only the first symbol preview is used. The result is null when there is none or the
             // request fails.
@@ -131,7 +133,7 @@ public class ULApiService {
         Guid partGuid = new Guid(partId);
         PartDetailsResult result = null;
         DataFoundResponse<PartDetailsResult> partDetailsResult = await this.apiService.Parts_PartDetails(partGuid, PreviewRequired.Symbol);
-        if (partDetailsResult.Success) {
+        if (partDetailsResult.HasData) {
             result = partDetailsResult.Data;
         }
         return result;

@@ -17,11 +17,13 @@ public class ULConfigurator {
     }
     private void Initialize() {
         var serviceCollection = new ServiceCollection();
-        // appsettings.json is resolved against the working directory and must exist.
+        // appsettings.json is resolved against the program's base directory and must exist.
         var configuration = new ConfigurationBuilder().AddJsonFile(@"appsettings.json").Build();
         CorrelationIdOptions correlationOptions = configuration.GetSection("CorrelationIdSettings").Get<CorrelationIdOptions>();
-        // The API client settings are read from the "ULApiSettings" section.
-        serviceCollection.AddUlApiAuthCodeServices(configuration, correlationOptions, "ULApiSettings");
+        // The API client settings are read from the "ULApiSettings" section; sign-in goes through
+        // the user's browser.
+        serviceCollection.AddLogging().AddSingleton<IAuthCodeLoginProvider, BrowserAuthCodeLoginProvider>()
+            .AddApiTokenServices<ApiAuthCodeAuthenticationTokenManager>(configuration, correlationOptions, "ULApiSettings");
         this.authCodeServiceProvider = serviceCollection.BuildServiceProvider();
     }
     public ServiceProvider GetAuthCodeServiceProvider() {
@@ -33,6 +35,6 @@ public class ULConfigurator {
     }
     public TokenManager GetTokenManager() {
         // Resolved by its concrete registered type and returned as the TokenManager base.
-        return authCodeServiceProvider.GetRequiredService<UlApiAuthCodeAuthenticationTokenManager>();
+        return authCodeServiceProvider.GetRequiredService<ApiAuthCodeAuthenticationTokenManager>();
     }
 }

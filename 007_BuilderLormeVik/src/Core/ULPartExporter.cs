@@ -10,6 +10,7 @@ using PELVARA.Core.IO.BXL;
 using PELVARA.Core.IO.XLR;
 using PELVARA.Core.Models;
 using Line = PELVARA.Core.Models.Shapes.Line;
+using Component = PELVARA.Core.Models.Component;
 
 using Builder.Base.db;
 
@@ -17,7 +18,6 @@ using Builder.Base.Def;
 using Builder.Base.Utils;
 
 using Builder.Base.Domain;
-using Builder.Base.Def.LayerDb;
 
 using Builder.LormeVik.Config;
 
@@ -78,13 +78,14 @@ namespace Builder.LormeVik.Core
                 {
                     // The old symbol is removed by name so that CreateUlSymbol can add a new one
                     // without clashing with it.
-                    ulLib.Symbols.Remove(s.ReferencedSymbol.Name);
+                    ulLib.Symbols.Remove(s.ReferencedSymbol.Name.ToUpper());
                     ulComp.AttachedSymbols.Remove(s);
                 }
 
                 Dictionary<string, TextStyle> textStyleMap = new Dictionary<string, TextStyle>();
                 TextStyle tstyle = new TextStyle("lbFont");
                 textStyleMap[tstyle.Name] = tstyle;
+                ulLib.AddTextStyle(tstyle);
 
                 Dictionary<string, dbPin> dbPinMap = new Dictionary<string, dbPin>();
 
@@ -156,10 +157,10 @@ namespace Builder.LormeVik.Core
             // Pin names and designators always use the shared "lbFont" style that exportPart
             // seeded the map with.
             TextStyle textStyle = textStyleMap["lbFont"];
-            // The symbol name comes from the view's alias and the original name from its assigned
-            // name; this is the opposite of how the importer stored them.
-            Symbol ulSym = new Symbol(pView.aliasName);
-            ulSym.OriginalName = pView.assignedName;
+            // The importer stored the symbol name as the view's assigned name and the original name
+            // as its alias.
+            Symbol ulSym = new Symbol(pView.assignedName);
+            ulSym.OriginalName = pView.aliasName;
             foreach (dbPin pPin in pView.lPin)
             {
                 // Create Pin
@@ -279,7 +280,7 @@ namespace Builder.LormeVik.Core
                 ulSym.TextObjects.Add(attr);
             }
 
-            ulLib.Symbols[ulSym.Name] = ulSym;
+            ulLib.Symbols[ulSym.Name.ToUpper()] = ulSym;
 
             return ulSym;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Builder.Base.Domain;
 
-using Builder.Base.Def.LayerDb;
 using PELVARA.Core.Models;
 using PELVARA.Core.Models.Enums;
 using PELVARA.Core.Models.Shapes;
@@ -113,6 +112,14 @@ namespace Builder.LormeVik.Import
                         dbPin = dbPin.Create(viewType.lPin);
 
                         copy(ulPin.OriginPoint, dbPin.origin);
+
+                        // The pin's stroke runs PinLength from its origin along its rotation; the
+                        // exporter reads the length back from it.
+                        dbPath pinPath = dbPath.Create(dbPin.lPath);
+                        copy(ulPin.OriginPoint, dbPoints.Create(pinPath.lPoints).xy);
+                        Point pinEnd = dbPoints.Create(pinPath.lPoints).xy;
+                        pinEnd.x = dbPin.origin.x + (int)Math.Round(ulPin.PinLength * Math.Cos(ulPin.Rotate * Math.PI / 180));
+                        pinEnd.y = dbPin.origin.y + (int)Math.Round(ulPin.PinLength * Math.Sin(ulPin.Rotate * Math.PI / 180));
 
                         // The Pin names are listed out as the location/physical pin number
                         // rather than the Designator which is App IC level pin number
@@ -256,6 +263,14 @@ namespace Builder.LormeVik.Import
                         // apart from the outline.
                         db.origin.x -= originX;
                         db.origin.y -= originY;
+                        foreach (dbPath pinPath in db.lPath)
+                        {
+                            foreach (dbPoints point in pinPath.lPoints)
+                            {
+                                point.xy.x -= originX;
+                                point.xy.y -= originY;
+                            }
+                        }
                     }
 
                     // shift size geometries
