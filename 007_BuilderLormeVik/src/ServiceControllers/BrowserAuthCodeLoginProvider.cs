@@ -21,8 +21,9 @@ public class BrowserAuthCodeLoginProvider : IAuthCodeLoginProvider {
             listener.Prefixes.Add(new Uri(callbackUrl).GetLeftPart(UriPartial.Authority) + "/");
             listener.Start();
             string browser = Environment.GetEnvironmentVariable("BROWSER");
-            Process.Start(string.IsNullOrEmpty(browser) ? new ProcessStartInfo(url) { UseShellExecute = true }
-                                                        : new ProcessStartInfo(browser, "\"" + url + "\"") { UseShellExecute = false });
+            using (Process.Start(string.IsNullOrEmpty(browser) ? new ProcessStartInfo(url) { UseShellExecute = true }
+                                                               : new ProcessStartInfo(browser, "\"" + url + "\"") { UseShellExecute = false })) {
+            }
             var contextTask = listener.GetContextAsync();
             if (!contextTask.Wait(TimeSpan.FromMinutes(5))) {
                 throw new TimeoutException("No sign-in reached " + callbackUrl);
