@@ -26,4 +26,16 @@ internal sealed partial class ArcSegmentParameters : ShapeBase
         bmc(sixth);
         bmd(seventh);
     }
+
+    private void blx(double value) => value1 = value;
+    private void bly(double value) => value2 = value;
+    private void blz(double value) => value3 = value;
+    private void bma(double value) => value4 = value;
+    private void bmb(double value) => value5 = value;
+    private void bmc(double value) => value6 = value;
+    private void bmd(double value) => value7 = value;
+
+    internal override double GetPrimaryMeasure() => value1;
+
+    internal override double GetSecondaryMeasure() => value2;
 }

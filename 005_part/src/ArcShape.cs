@@ -7,7 +7,9 @@ internal class ArcShape : ShapeBase2
         position = new Vector3D(0.0, 0.0, elevation);
         // The collision part is built from the palette value and the three sizes; the elevation
         // goes only into the position.
-        hit = __n41f284ab6ba8e2e7f102fadc(palette.jyy(), width, height, depth);
+        geometry = __n41f284ab6ba8e2e7f102fadc(palette.ColorName(), width, height, depth);
         style = GeometryBase.ShapeKind.等倍拡大;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

@@ -16,4 +16,6 @@ internal abstract class BasePathElement : PageExporter
         direction = shape;
         length = pathLength;
     }
+
+    internal override void Write(System.IO.StreamWriter writer) => WriteRecord(writer, startPoint, direction.GetPrimaryMeasure(), direction.GetSecondaryMeasure(), length);
 }

@@ -17,4 +17,13 @@ internal sealed partial class BoundsShape : ShapeBase
         SetRight(rightValue);
         SetBottom(bottomValue);
     }
+
+    private void SetLeft(double value) => left = value;
+    private void SetTop(double value) => top = value;
+    private void SetRight(double value) => right = value;
+    private void SetBottom(double value) => bottom = value;
+
+    internal override double GetPrimaryMeasure() => System.Math.Abs(right - left);
+
+    internal override double GetSecondaryMeasure() => System.Math.Abs(bottom - top);
 }

@@ -12,12 +12,14 @@ internal sealed class CompositePartItem : ShapeBase2
         double offset = border;
         position = new Vector3D(0, 0, elevation);
         // The shell gets a 0.8 border and half the radius.
-        hit = new RectangleElement(color.jyy(), new Vector3D(0, 0, elevation), width, length, offset, radius / 2, offset / 2, border, false);
+        geometry = new RectangleElement(color.ColorName(), new Vector3D(0, 0, elevation), width, length, offset, radius / 2, offset / 2, border, false);
         // First block: z = elevation + 0.8, size shrunk by 0.8, thickness 0.5.
-        connectionList.Add(new TriplePropertyElement(ColorPalette3.silver.jze(), new Vector3D(0, 0, elevation + offset), width - offset, length - offset, step));
+        connectionList.Add(new TriplePropertyElement(ColorPalette3.silver.GetName(), new Vector3D(0, 0, elevation + offset), width - offset, length - offset, step));
         offset += step;
         // Offset is now 1.3. Example: with height 5, the block is 3.7 thick. A height below 1.3
         // gives a negative thickness.
-        connectionList.Add(new TriplePropertyElement(ColorPalette3.silver.jze(), new Vector3D(0, 0, elevation + offset), width - offset, length - offset, height - offset));
+        connectionList.Add(new TriplePropertyElement(ColorPalette3.silver.GetName(), new Vector3D(0, 0, elevation + offset), width - offset, length - offset, height - offset));
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

@@ -19,4 +19,13 @@ public sealed class ConfigurationHolder : INameEditor
     /// Shared by every instance.
     /// </summary>
     internal static string defaultTitle = "Read Config";
+
+    public void SetTitle(string title) => versionText = title;
+
+    public void SetDescription(string description) => configText = description;
+
+    /// <summary>
+    /// The title once one is set, else the default title.
+    /// </summary>
+    public string GetLabel() => string.IsNullOrEmpty(versionText) ? defaultTitle : versionText;
 }

@@ -37,4 +37,14 @@ internal sealed class CurvedSegment : GeometryBase
         // The radius is stored after the ratio step.
         this.radius = radius;
     }
+
+    /// <summary>
+    /// A startY by endX rectangle whose corners are rounded by the radius.
+    /// </summary>
+    internal override double GetArea() => (startY * endX) - ((4.0 - System.Math.PI) * radius * radius);
+    internal override double GetPerimeter() => (2.0 * (startY + endX)) - (8.0 * radius) + (2.0 * System.Math.PI * radius);
+    internal override double GetWidth() => startY;
+    internal override double GetHeight() => endX;
+    internal override Vector3D[] GetVertices() => Corners(startY, endX);
+    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }

@@ -1,5 +1,4 @@
 using Builder.Base;
-using Builder.Base.DataAccess;
 using Builder.Base.db;
 using System.Collections.Generic;
 

@@ -55,6 +55,22 @@ internal sealed class ProjectView : ProcessorBase
     internal ProjectView(IPinTableEditor editor) : base(editor)
     {
     }
+
+    /// <summary>
+    /// Recalculates the editor once the column names are set.
+    /// </summary>
+    public override void Process()
+    {
+        if (IsReady())
+        {
+            owner.Recalculate();
+            isLoaded = true;
+        }
+    }
+
+    public override bool IsReady() => columnNames != null;
+
+    public override bool IsComplete() => isLoaded;
 }
 
 internal sealed class StringRegistry

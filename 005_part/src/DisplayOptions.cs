@@ -21,4 +21,30 @@ internal sealed partial class DisplayOptions
         [Description("On this Symbol")]
 		OnSymbol
 	}
+
+    /// <summary>
+    /// The search of the main window.
+    /// </summary>
+    internal sealed class SearchService
+    {
+    }
+
+    /// <summary>
+    /// The options a LicenseDialog opens with.
+    /// </summary>
+    internal sealed class tb
+    {
+    }
+
+    internal enum SelectionMode
+    {
+        Extended
+    }
+
+    /// <summary>
+    /// The choice made in RadioChoiceForm for a project file.
+    /// </summary>
+    internal enum ProjectOptions
+    {
+    }
 }

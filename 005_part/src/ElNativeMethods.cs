@@ -41,4 +41,22 @@ internal sealed class ElNativeMethods : ExtractionBase
     /// Resolved once, when the class is first used.
     /// </summary>
     public static string LocationMessage = StringLookup.lho(-537295572);
+
+    protected override int __n4c8c9225472bf00be1fa20a6(StringBuilder builder) => ElMessage(builder);
+
+    /// <summary>
+    /// Checks out the licence feature (Palette.lfc) for the current version, one seat per value.
+    /// </summary>
+    protected override bool __n4c8c9225472bf00be1fa20a6(int[] values, StringBuilder builder) => ElGet(Palette.lfc, Palette.lax, values.Length, string.Empty, builder) == 0;
+
+    protected override void __n50d7e7ddae138497b326ce77(int[] values) => ElPut(Palette.lfc);
+
+    protected override bool __nbce4fe49b5246d5393f2b381() => ElInitLocation(LocationMessage, Palette.lfs()) == 0;
+
+    protected override string __n50d7e7ddae138497b326ce77()
+    {
+        StringBuilder message = new StringBuilder(1024);
+        ElMessage(message);
+        return message.ToString();
+    }
 }

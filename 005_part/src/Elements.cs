@@ -19,12 +19,14 @@ internal partial class SectionElement : ShapeBase2
     {
         // The element is placed at the origin, raised by elevation along the Z axis.
         position = new Vector3D(0d, 0d, elevation);
-        shape = BuildShape(color.ToColor(), x1, y1, depth);
+        geometry = BuildShape(color.ColorName(), x1, y1, depth);
         HalfWidth = (x2 - x1) / 2d;
         HalfHeight = (y2 - y1) / 2d;
         // Runs after HalfWidth and HalfHeight are set, so the rebuild uses the current extents.
         BuildShape();
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 
 internal sealed class ColumnWithCap : FrameShape
@@ -85,11 +87,13 @@ internal partial class ListedElement : ShapeBase2
         rotation = rotationValue;
         position = new Vector3D(0d, 0d, elevation);
         // The shape is created from the given kind and dimensions before thickness is assigned.
-        shape = CreateShape(kind, color, width, height, depth);
+        geometry = CreateShape(kind, color, width, height, depth);
         thickness = thicknessValue;
         points = new List<Vector3D>();
         values = new List<double>();
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 
 internal sealed class TriplePropertyElement : GeometryBase
@@ -107,6 +111,13 @@ internal sealed class TriplePropertyElement : GeometryBase
         valueB = second;
         valueC = third;
     }
+
+    internal override double GetArea() => valueA * valueB;
+    internal override double GetPerimeter() => 2d * (valueA + valueB);
+    internal override double GetWidth() => valueA;
+    internal override double GetHeight() => valueB;
+    internal override Vector3D[] GetVertices() => Corners(valueA, valueB);
+    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }
 
 internal sealed class ReferencedElement : PageExporter
@@ -128,6 +139,8 @@ internal sealed class ReferencedElement : PageExporter
         isFilled = filled;
         isVisible = visible;
     }
+
+    internal override void Write(System.IO.StreamWriter writer) => WriteRecord(writer, point, size, isFilled, isVisible);
 }
 
 internal sealed class SimpleElement : BasePathElement

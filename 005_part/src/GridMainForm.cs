@@ -160,4 +160,38 @@ public sealed partial class GridMainForm : System.Windows.Forms.Form, IPinPanelH
         }
         base.Dispose(disposing);
     }
+
+	private ProcessorBase processor;
+
+	public void Bind(DocumentHost host) => m_childForm = host;
+
+	public void OnSelected(EventSource source, object item) => grd_itemview_in.Select();
+
+	public void OnDeselected(EventSource source, object item) => grd_itemview_in.ClearSelection();
+
+	public void Flush()
+	{
+		grd_itemview_in.EndEdit();
+		grd_itemview_out.EndEdit();
+	}
+
+	public void LoadTable(System.Data.DataTable table, ColumnType kind)
+	{
+		m_marker = kind;
+		grd_itemview_in.DataSource = table;
+	}
+
+	public void LoadTable() => makeGrid();
+
+	public void Attach(ProcessorBase p0) => processor = p0;
+
+	public void Attach() => processor?.Process();
+
+	public void Detach() => processor = null;
+
+	public void Rebuild() => makeGrid();
+
+	public void Recalculate() => grd_itemview_in.Refresh();
+
+	public void Commit() => Flush();
 }

@@ -1,4 +1,3 @@
-using Builder.Base.editor;
 
 /// <summary>
 /// Holds no state.

@@ -1,5 +1,3 @@
-using Builder.Base.Brd.Runtime;
-using Builder.Base.ListHelpers;
 using System.Windows.Forms;
 
 internal sealed class InputPanel

@@ -1,4 +1,3 @@
-using Builder.Base.ListHelpers;
 using Builder.Base.Logging;
 using System.Windows.Forms;
 

@@ -61,6 +61,14 @@ public sealed partial class LicenseDialog : Form, IPinHandler, IActionHandler
         }
         base.Dispose(disposing);
     }
+
+    private DocumentHost documentHost;
+
+    public void Bind(DocumentHost host) => documentHost = host;
+
+    public void OnSelected(EventSource source, object item) => currentName = item?.ToString();
+
+    public void OnDeselected(EventSource source, object item) => currentName = null;
 }
 public sealed partial class ListDialog : Form
 {
@@ -489,17 +497,19 @@ internal sealed class PillarShape : ShapeBase2
         // gets a scaled part with the 0.82 and 0.18 ratios and the 等倍拡大 style.
         if (kind == GeometryBase.ShapeKind.角形)
         {
-            hit = new RectangularPart(palette.jyy(), new Vector3D(width / 2.0, 0.0, elevation), width, height / 2.0);
+            geometry = new RectangularPart(palette.ColorName(), new Vector3D(width / 2.0, 0.0, elevation), width, height / 2.0);
         }
         else
         {
-            hit = new ScaledPart(palette.jyy(), new Vector3D(0.0, 0.0, elevation), width, height, depth, 0.82, 0.18, false);
+            geometry = new ScaledPart(palette.ColorName(), new Vector3D(0.0, 0.0, elevation), width, height, depth, 0.82, 0.18, false);
             style = GeometryBase.ShapeKind.等倍拡大;
         }
 
         this.topMargin = topMargin;
         this.sideMargin = sideMargin;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 internal sealed class SegmentHelper
 {
@@ -594,10 +604,12 @@ internal class ArchShape : ShapeBase2
         // Overrides the field's 0.7 default, so every instance built here uses 0.8.
         heightRatio = 0.8;
 
-        hit = __n9d6607850ee9718adc72b037(palette.jyy(), width, height, depth);
+        geometry = __n9d6607850ee9718adc72b037(palette.ColorName(), width, height, depth);
         // The bottom is the depth measured up from the elevation.
         bottomY = depth + elevation;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 internal sealed class StrokeHelper
 {

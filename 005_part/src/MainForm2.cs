@@ -1,4 +1,3 @@
-using Builder.Base.DataAccess;
 
 public sealed partial class MainForm2 : Form
 {
@@ -100,12 +99,12 @@ public sealed partial class MainForm2 : Form
     }
 
     /// <summary>
-    /// Clears the static kp.efb reference when the form closes. base.OnFormClosing is not called,
+    /// Clears the static SharedServices.State reference when the form closes. base.OnFormClosing is not called,
     /// so FormClosing subscribers are not raised.
     /// </summary>
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
-        kp.efb = null;
+        SharedServices.State = null;
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
 using Builder.Base;
 using Builder.Base.Logging;
-using Builder.Lormevik;
+using Builder.LormeVik;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,9 +12,9 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
 
     private ExplorerForm explorerForm;
 
-    private MainForm5 partForm;
+    private MainForm partForm;
 
-    private LayerSelectForm layerSelectForm;
+    private LayerListForm layerSelectForm;
 
     private LibraryService libraryService;
 
@@ -34,9 +34,9 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
 
     private bool loaded;
 
-    private SelectionForm2 selectionForm;
+    private SelectionForm selectionForm;
 
-    private Builder.Lormevik.UI.ULImportForm importForm = null;
+    private ULImportForm importForm = null;
 
     private System.ComponentModel.IContainer components = null;
 
@@ -516,7 +516,7 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
                 {
                     importForm.Close();
                 }
-                importForm = new Builder.Lormevik.UI.ULImportForm(libraryService.GetUlClient(), loader, factory);
+                importForm = new ULImportForm(libraryService.GetUlClient(), loader, factory);
                 importForm.Show();
             }
         }
@@ -556,4 +556,40 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
             }
         }
     }
+
+    private ProcessorBase processor;
+
+    public void Initialize() => InitializeState();
+
+    public void Initialize(string title) => Text = title;
+
+    public void Start() => timer.Start();
+
+    public void Stop() => timer.Stop();
+
+    public void Reset() => loaded = false;
+
+    public void Attach(ProcessorBase p0) => processor = p0;
+
+    public void Attach() => processor?.Process();
+
+    public void Detach() => processor = null;
+
+    public void Rebuild() => processor?.Process();
+
+    public void Recalculate() => Refresh();
+
+    public void Commit() => loaded = true;
+
+    public void SetEnabled(bool enabled) => Enabled = enabled;
+
+    public void SetVisible(bool visible) => Visible = visible;
+
+    public void Bind(DocumentHost host) => documentHost = host;
+
+    public void OnSelected(EventSource source, object item) => Activate();
+
+    public void OnDeselected(EventSource source, object item) => Refresh();
+
+    public void Notify(EventSource source) => Refresh();
 }

@@ -1,5 +1,4 @@
 using System.Collections;
-using Builder.Base.editor;
 
 /// <summary>
 /// A name paired with an untyped list. items starts empty, never null.

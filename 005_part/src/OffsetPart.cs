@@ -29,15 +29,17 @@ internal sealed class OffsetPart : ShapeBase2
         double centerX = halfWidth - ((width - pinSpan) / 2);
         // A factor of 0.999 and an offset of 0.001 make ScaledPart apply its scaling step with the
         // flag set.
-        this.body = new ScaledPart(color.ColorName(), new Vector3D(centerX, offsetY, baseZ), width, depth, halfHeight, 0.999d, 0.001d, true);
+        this.geometry = new ScaledPart(color.ColorName(), new Vector3D(centerX, offsetY, baseZ), width, depth, halfHeight, 0.999d, 0.001d, true);
         // Moves Y to the body's far edge, then back 0.5, to place the silver strip.
         offsetY = offsetY + (depth / 2) - 0.5d;
         // This strip sits on top of the body at baseZ plus half the height and is one unit deep.
-        this.connectionList.Add(new ScaledPart(ColorPalette3.silver.ShadeName(), new Vector3D(centerX, offsetY, baseZ + halfHeight), width, 1d, halfHeight, 0.999d, 0.001d, true));
+        this.connectionList.Add(new ScaledPart(ColorPalette3.silver.GetName(), new Vector3D(centerX, offsetY, baseZ + halfHeight), width, 1d, halfHeight, 0.999d, 0.001d, true));
         this.startX = x;
         this.startY = y;
         this.pitch = pinPitch;
         this.elevation = baseZ;
         this.spacing = pinPitch;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using Builder.Base.Logging;
-using Spire.Xls;
 
 public sealed partial class OptionsDialog : Form
 {

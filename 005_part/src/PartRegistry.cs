@@ -3,9 +3,6 @@ using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using Builder.Base;
 using Builder.Base.db;
-using Builder.Base.db.color;
-using Builder.Base.db.props;
-using Builder.Base.editor;
 using Builder.Base.Logging;
 using System.Collections.Generic;
 

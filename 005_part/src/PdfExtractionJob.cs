@@ -19,4 +19,19 @@ internal sealed class PdfExtractionJob : ProcessorBase
 	{
 	}
 	
+
+	/// <summary>
+	/// Lays the watcher out again once an extractor is set.
+	/// </summary>
+	public override void Process()
+	{
+		if (IsReady())
+		{
+			owner.Recalculate();
+		}
+	}
+
+	public override bool IsReady() => oExtractor != null;
+
+	public override bool IsComplete() => extractedData != null;
 }

@@ -22,4 +22,17 @@ internal sealed partial class PlacedBox : ShapeBase
 		this.SetY2(y2);
 		this.SetWidth(wid);
 	}
+
+	private void SetX1(double value) => x1 = value;
+	private void SetY1(double value) => y1 = value;
+	private void SetX2(double value) => x2 = value;
+	private void SetY2(double value) => y2 = value;
+	private void SetWidth(double value) => wid = value;
+
+	/// <summary>
+	/// The length from (x1, y1) to (x2, y2); the width is the secondary measure.
+	/// </summary>
+	internal override double GetPrimaryMeasure() => System.Math.Sqrt(((x2 - x1) * (x2 - x1)) + ((y2 - y1) * (y2 - y1)));
+
+	internal override double GetSecondaryMeasure() => wid;
 }

@@ -1,5 +1,4 @@
 using Builder.Base.db;
-using Builder.Base.db.color;
 
 /// <summary>
 /// Base for processors bound to one design object.

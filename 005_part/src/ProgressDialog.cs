@@ -31,4 +31,8 @@ public sealed partial class ProgressDialog : Form, INameValidator
         base.Dispose(disposing);
     }
 
+    /// <summary>
+    /// A name is valid when it is not blank and holds no character that a file name cannot hold.
+    /// </summary>
+    public bool IsValidName(string name) => !string.IsNullOrWhiteSpace(name) && name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0;
 }

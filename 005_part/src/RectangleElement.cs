@@ -28,4 +28,14 @@ internal sealed class RectangleElement : GeometryBase
 		this.groupInterval = groupInterval;
 		this.syncG2B = bus_Sync_Gate;
 	}
+
+	/// <summary>
+	/// A gateInterval by portInterval rectangle whose corners are rounded by endInterval.
+	/// </summary>
+	internal override double GetArea() => (gateInterval * portInterval) - ((4.0 - System.Math.PI) * endInterval * endInterval);
+	internal override double GetPerimeter() => (2.0 * (gateInterval + portInterval)) - (8.0 * endInterval) + (2.0 * System.Math.PI * endInterval);
+	internal override double GetWidth() => gateInterval;
+	internal override double GetHeight() => portInterval;
+	internal override Vector3D[] GetVertices() => Corners(gateInterval, portInterval);
+	internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }

@@ -15,4 +15,13 @@ internal sealed partial class RectangleSegment : ShapeBase
         fiu(right);
         fiv(bottom);
     }
+
+    private void fis(double value) => left = value;
+    private void fit(double value) => top = value;
+    private void fiu(double value) => right = value;
+    private void fiv(double value) => bottom = value;
+
+    internal override double GetPrimaryMeasure() => System.Math.Abs(right - left);
+
+    internal override double GetSecondaryMeasure() => System.Math.Abs(bottom - top);
 }

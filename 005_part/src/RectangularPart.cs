@@ -9,4 +9,11 @@ internal sealed class RectangularPart : GeometryBase
         width = partWidth;
         length = partLength;
     }
+
+    internal override double GetArea() => width * length;
+    internal override double GetPerimeter() => 2.0 * (width + length);
+    internal override double GetWidth() => width;
+    internal override double GetHeight() => length;
+    internal override Vector3D[] GetVertices() => Corners(width, length);
+    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }

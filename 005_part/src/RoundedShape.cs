@@ -25,9 +25,9 @@ internal sealed class RoundedShape : ShapeBase2
         double baseHeight = 0.5;
         Vector3D basePoint = new Vector3D(0.0, 0.0, elevation);
         // Each width is halved to give a radius.
-        hit = new mi(palette.jyy(), new Vector3D(0.0, 0.0, elevation + baseHeight), height - baseHeight, innerWidth / 2.0);
+        geometry = new mi(palette.ColorName(), new Vector3D(0.0, 0.0, elevation + baseHeight), height - baseHeight, innerWidth / 2.0);
         // The base is added as a connection part, not as the collision part.
-        connectionList.Add(new mi(palette.jyy(), basePoint, baseHeight, outerWidth / 2.0));
+        connectionList.Add(new mi(palette.ColorName(), basePoint, baseHeight, outerWidth / 2.0));
 
         this.offsetX = offsetX;
         this.offsetY = offsetY;
@@ -36,4 +36,6 @@ internal sealed class RoundedShape : ShapeBase2
 
         this.elevation = elevation;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

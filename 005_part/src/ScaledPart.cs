@@ -40,4 +40,11 @@ internal sealed partial class ScaledPart : GeometryBase
             this.ApplyScaling(flag);
         }
     }
+
+    internal override double GetArea() => Length * Depth;
+    internal override double GetPerimeter() => 2d * (Length + Depth);
+    internal override double GetWidth() => Length;
+    internal override double GetHeight() => Depth;
+    internal override Vector3D[] GetVertices() => Corners(Length, Depth);
+    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }

@@ -1,5 +1,3 @@
-using Builder.Base.Spice;
-using Builder.Base.Spice.Parsers;
 
 internal sealed class Sequencer
 {

@@ -1,4 +1,3 @@
-using Builder.Base.editor;
 
 public sealed partial class SettingsForm : Form
 {

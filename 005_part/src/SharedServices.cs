@@ -14,7 +14,7 @@ internal sealed class SharedServices
 
 	public static AppEvents Events;
 
-	public static MainForm4 State;
+	public static MainForm2 State;
 
 	public static MainGridForm Logger;
 }

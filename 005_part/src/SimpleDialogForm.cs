@@ -26,4 +26,9 @@ public sealed partial class SimpleDialogForm : Form, INameValidator
         }
         base.Dispose(disposing);
     }
+
+    /// <summary>
+    /// A name is valid when it is not blank and holds no character that a file name cannot hold.
+    /// </summary>
+    public bool IsValidName(string name) => !string.IsNullOrWhiteSpace(name) && name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0;
 }

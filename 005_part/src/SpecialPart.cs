@@ -12,9 +12,11 @@ internal sealed class SpecialPart : ShapeBase2
         this.innerHeight = height - (2 * elevation);
         // The body sits half the width along X and is raised by the elevation, and it is given
         // half of the inner height.
-        this.body = new RectangularPart(color.ColorName(), new Vector3D(width / 2, 0, elevation), width, innerHeight / 2);
+        this.geometry = new RectangularPart(color.ColorName(), new Vector3D(width / 2, 0, elevation), width, innerHeight / 2);
         // Keeps the full height given, not the reduced inner height.
         this.baseHeight = height;
         this.style = GeometryBase.ShapeKind.Default;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

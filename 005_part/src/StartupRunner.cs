@@ -62,7 +62,7 @@ internal static partial class StartupRunner
             // The progress form opens only when the user confirms with OK.
             if (cache.mch())
             {
-                jy confirmDialog = new jy();
+                ConfirmForm confirmDialog = new ConfirmForm();
                 if (confirmDialog.ShowDialog() == DialogResult.OK)
                 {
                     ProgressForm progressForm = new ProgressForm(cache, true);

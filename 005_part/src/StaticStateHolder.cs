@@ -1,5 +1,4 @@
 using Builder.Base.db;
-using Builder.Base.db.color;
 
 internal static partial class StaticStateHolder
 {

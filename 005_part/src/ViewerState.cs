@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using Builder.Base.Logging;
 using Builder.Base.db;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Windows.Forms;
 /// <summary>
 /// Holds the viewer's shared state as static fields, so every viewer in the process sees the same

@@ -1,18 +1,18 @@
 /// <summary>
-/// Members are numbered from zero in declaration order, so ALL is 0 and FOURTH is 4; the Metadata
+/// Members are numbered from zero in declaration order, so ALL is 0 and FOURTH is 4; the Description
 /// string is the display text for each filter.
 /// </summary>
 public enum SectionFilter : int
 {
-    [Metadata("All Sections")]
+    [Description("All Sections")]
     ALL,
-    [Metadata("First Section")]
+    [Description("First Section")]
     FIRST,
-    [Metadata("Second Section")]
+    [Description("Second Section")]
     SECOND,
-    [Metadata("Third Section")]
+    [Description("Third Section")]
     THIRD,
-    [Metadata("Fourth Section")]
+    [Description("Fourth Section")]
     FOURTH
 }
 public interface ISwitchable

@@ -47,6 +47,13 @@ internal abstract partial class PageExporter
     }
 
     internal abstract void Write(StreamWriter writer);
+
+    internal void SetName(string value) => name = value;
+
+    /// <summary>
+    /// Writes one line: the name, then the values, separated by spaces.
+    /// </summary>
+    protected void WriteRecord(StreamWriter writer, params object[] values) => writer.WriteLine(name + " " + string.Join(" ", values));
 }
 
 internal sealed class ReportPage
@@ -232,6 +239,27 @@ internal abstract partial class GeometryBase : PageExporter
     internal abstract double GetHeight();
     internal abstract Vector3D[] GetVertices();
     internal abstract double GetDensity();
+
+    internal enum ShapeKind
+    {
+        Default,
+        Frame,
+        等倍拡大,
+        角形
+    }
+
+    internal void SetOrigin(Vector3D value) => origin = value;
+
+    internal override void Write(StreamWriter writer) => WriteRecord(writer, origin, GetWidth(), GetHeight(), GetArea(), GetPerimeter(), GetDensity());
+
+    /// <summary>
+    /// The four corners of a width by height rectangle that starts at the origin.
+    /// </summary>
+    protected Vector3D[] Corners(double width, double height)
+    {
+        double x = origin.btm(), y = origin.btn(), z = origin.bto();
+        return [new Vector3D(x, y, z), new Vector3D(x + width, y, z), new Vector3D(x + width, y + height, z), new Vector3D(x, y + height, z)];
+    }
 }
 
 internal sealed class PrintHelper
@@ -375,11 +403,13 @@ internal class FrameShape : ShapeBase2
         innerWidth = length - (2f * wall);
         // The outline sits at height wall on the z axis and uses the inner size, so it is drawn
         // inside the walls and not on the outer edge.
-        outline = new CurvedSegment(color.GetColor(), new Vector3D(0f, 0f, wall), depth, innerWidth, innerHeight, 0f, false, 0f, 0f, false);
+        geometry = new CurvedSegment(color.ColorName(), new Vector3D(0f, 0f, wall), depth, innerWidth, innerHeight, 0f, false, 0f, 0f, false);
         outerWidth = breadth;
         outerHeight = length;
         style = GeometryBase.ShapeKind.Frame;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 
 internal sealed class ArcHelper
@@ -436,6 +466,12 @@ public sealed partial class ProjectDocument : INameEditor
         // The column names are built from the same part that is held in projectData.
         columns = new ColumnNames(part);
     }
+
+    public void SetTitle(string value) => title = value;
+
+    public void SetDescription(string value) => currentNote = value;
+
+    public string GetLabel() => title;
 }
 
 public sealed class AppState3
@@ -684,6 +720,9 @@ internal sealed partial class TranslationTable
         targetName = second;
     }
 
+    internal enum TranslationSource
+    {
+    }
 }
 
 public sealed partial class OptionsForm5 : Form

@@ -1,0 +1,6 @@
+/// <summary>
+/// The PDF view that PdfFindForm searches.
+/// </summary>
+public sealed class ExplorerForm : Form
+{
+}

@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// The program's shared state: version, update addresses, library path, licence feature, the
+/// library service and the controls that other forms refresh.
+/// </summary>
+internal static class Palette
+{
+    internal static string lau = string.Empty;
+    internal static string lax = string.Empty;
+    internal static string lck = string.Empty;
+    internal static string lcl = string.Empty;
+    internal static string lcs = string.Empty;
+    internal static string lfc = string.Empty;
+    internal static bool lfk;
+    internal static Panel lbu;
+    internal static Button ldd;
+    internal static Control lbt;
+    internal static LibraryService lfj;
+
+    /// <summary>
+    /// The product title.
+    /// </summary>
+    internal static string lfs()
+    {
+        return Application.ProductName;
+    }
+
+    /// <summary>
+    /// The version shown in the about text.
+    /// </summary>
+    internal static string lfr()
+    {
+        return Application.ProductVersion;
+    }
+
+    /// <summary>
+    /// True when the second update address (lcl) is set and is used instead of lck.
+    /// </summary>
+    internal static bool mql()
+    {
+        return !string.IsNullOrEmpty(lcl);
+    }
+}

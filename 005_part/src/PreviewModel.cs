@@ -1,0 +1,6 @@
+/// <summary>
+/// The model that PreviewForm renders with its Razor template.
+/// </summary>
+public sealed class PreviewModel
+{
+}
