@@ -12,4 +12,9 @@ internal class ArcShape : ShapeBase2
     }
 
     internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    /// <summary>
+    /// A width by height outline whose ends are rounded by half the smaller side, depth thick.
+    /// </summary>
+    private GeometryBase __n41f284ab6ba8e2e7f102fadc(string name, double width, double height, double depth) => new CurvedSegment(name, position, depth, width, height, System.Math.Min(width, height) / 2.0);
 }

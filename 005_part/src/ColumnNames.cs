@@ -57,4 +57,19 @@ public sealed partial class ColumnNames
     /// Begins with ColumnKey, ahead of ColumnLabel, which differs from AllColumns.
     /// </summary>
     internal static string[] DetailColumns = new string[] { ColumnKey, ColumnLabel, ColumnUnit, ColumnAlias, ColumnDescription, ColumnGroup, ColumnCategory, ColumnScope, ColumnNote, ColumnSource, ColumnLevel, ColumnStatus };
+
+    /// <summary>
+    /// One column for each name in AllColumns, on an empty table and its detail copy.
+    /// </summary>
+    private void Initialize(PartWrapper part)
+    {
+        partWrapper = part;
+        table = new DataTable();
+        foreach (string name in AllColumns)
+        {
+            table.Columns.Add(name);
+        }
+        detailTable = table.Clone();
+        isLoaded = true;
+    }
 }

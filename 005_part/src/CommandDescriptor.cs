@@ -19,4 +19,6 @@ internal sealed partial class CommandDescriptor
         owner = error;
         SetActions(commandActions);
     }
+
+    private void SetActions(dm[] commandActions) => actions = commandActions ?? [];
 }

@@ -47,4 +47,20 @@ internal sealed class CurvedSegment : GeometryBase
     internal override double GetHeight() => endX;
     internal override Vector3D[] GetVertices() => Corners(startY, endX);
     internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
+
+    /// <summary>
+    /// Puts the two control points at the lower and upper ratios of the span; reduceOverlap keeps
+    /// the second from passing the first.
+    /// </summary>
+    private void __n9c2b6e6cff0764666f08e3f1(bool reduceOverlap)
+    {
+        controlX1 = startX + ((endX - startX) * lowerRatio);
+        controlY1 = startY * lowerRatio;
+        controlX2 = startX + ((endX - startX) * upperRatio);
+        controlY2 = startY * upperRatio;
+        if (reduceOverlap && controlX2 < controlX1)
+        {
+            controlX2 = controlX1;
+        }
+    }
 }

@@ -22,4 +22,43 @@ public sealed partial class DataCache
         Initialize();
         extractor = source;
     }
+
+    /// <summary>
+    /// Reads the library list file at the path, one name a line; a folder or a missing file gives
+    /// no names.
+    /// </summary>
+    private void Load(string path)
+    {
+        fileName = path ?? string.Empty;
+        loaded = System.IO.File.Exists(fileName);
+        names = loaded ? new List<string>(System.IO.File.ReadAllLines(fileName)) : [];
+    }
+
+    /// <summary>
+    /// Fills count value slots with the given value.
+    /// </summary>
+    private void Load(int count, string value)
+    {
+        values = new List<string>();
+        for (int index = 0; index < count; index++)
+        {
+            values.Add(value);
+        }
+    }
+
+    private void Initialize() => names.RemoveAll(string.IsNullOrWhiteSpace);
+
+    /// <summary>
+    /// Loads again from the path that the downloader found.
+    /// </summary>
+    internal void ddm(string path)
+    {
+        Load(path);
+        Initialize();
+    }
+
+    /// <summary>
+    /// True when the library still holds old-format V4x cells.
+    /// </summary>
+    internal bool mch() => names.Exists(name => name.StartsWith("V4"));
 }

@@ -27,6 +27,27 @@ internal partial class SectionElement : ShapeBase2
     }
 
     internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    private double Depth;
+
+    /// <summary>
+    /// Starts the section at (x, y) with the given depth; BuildShape() gives it its extents.
+    /// </summary>
+    private GeometryBase BuildShape(string name, double x, double y, double depth)
+    {
+        Left = x;
+        Top = y;
+        Depth = depth;
+        return new TriplePropertyElement(name, new Vector3D(x, y, position.bto()), 0d, 0d, depth);
+    }
+
+    private void BuildShape()
+    {
+        Right = Left + (2d * HalfWidth);
+        Bottom = Top + (2d * HalfHeight);
+        CenterX = Left + HalfWidth;
+        geometry = new TriplePropertyElement(label, new Vector3D(Left, Top, position.bto()), Right - Left, Bottom - Top, Depth);
+    }
 }
 
 internal sealed class ColumnWithCap : FrameShape
@@ -43,6 +64,11 @@ internal sealed class ColumnWithCap : FrameShape
         // filled and visible.
         connectionList.Add(new ReferencedElement(ColorPalette3.red.GetName(), new Vector3D(0d, 0d, bottom + innerHeight), 0.5, true, true));
     }
+
+    /// <summary>
+    /// Replaces the first port, the shape's own colour.
+    /// </summary>
+    private void SetColor(ColorPalette3.NamedColor color) => ports[0] = new ColorPalette3(color);
 }
 
 internal sealed class DoubleOffsetElement : BasePathElement
@@ -94,6 +120,11 @@ internal partial class ListedElement : ShapeBase2
     }
 
     internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    /// <summary>
+    /// A 角形 shape is a plain rectangle; any other kind is a scaled part, as in PillarShape.
+    /// </summary>
+    private GeometryBase CreateShape(GeometryBase.ShapeKind kind, ColorPalette3 color, double width, double height, double depth) => kind == GeometryBase.ShapeKind.角形 ? new RectangularPart(color.ColorName(), position, width, height) : new ScaledPart(color.ColorName(), position, width, height, depth);
 }
 
 internal sealed class TriplePropertyElement : GeometryBase

@@ -9,4 +9,15 @@ internal sealed class LabelTextHolder
     public LabelTextHolder()
     {
     }
+
+    /// <summary>
+    /// Keeps the text of the grid's current cell in the shared text box.
+    /// </summary>
+    public static void Store(DataGridView grid)
+    {
+        if (sharedTextBox != null && grid.CurrentCell != null)
+        {
+            sharedTextBox.Text = System.Convert.ToString(grid.CurrentCell.Value);
+        }
+    }
 }

@@ -226,6 +226,15 @@ public sealed partial class PinCollector
         sourceView = view;
         pins = fnk(view);
     }
+
+    /// <summary>
+    /// The pins of the view, in its order.
+    /// </summary>
+    private List<dbPin> fnk(dbView view)
+    {
+        isCollected = true;
+        return new List<dbPin>(System.Linq.Enumerable.OfType<dbPin>(view.lPin));
+    }
 }
 internal sealed class AnnotationHelper
 {
@@ -332,6 +341,11 @@ internal sealed partial class TableBuilder2
         fpl(columns);
         fpl(includeHeader);
     }
+
+    private void fpl(System.Data.DataTable value) => table = value;
+    private void fpl(string value) => title = value;
+    private void fpl(string[] value) => columns = value;
+    private void fpl(bool value) => includeHeader = value;
 }
 public sealed class ToolRegistry
 {
@@ -559,6 +573,9 @@ internal sealed partial class RangeSet
             values[index++] = value;
         }
     }
+
+    private void ftd(string value) => name = value;
+    private void ftd(bool value) => isRange = value;
 }
 internal sealed class SizeHelper
 {
@@ -610,6 +627,11 @@ internal class ArchShape : ShapeBase2
     }
 
     internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    /// <summary>
+    /// An arch: heightRatio of the height, its top rounded by half the width, depth thick.
+    /// </summary>
+    private GeometryBase __n9d6607850ee9718adc72b037(string name, double width, double height, double depth) => new CurvedSegment(name, position, depth, width, height * heightRatio, width / 2.0);
 }
 internal sealed class StrokeHelper
 {

@@ -10,4 +10,21 @@ public sealed partial class MainForm : Form
     private static bool isLoading;
     private static bool isUpdating;
     private static int currentIndex;
+
+    private void cgz(object sender, System.EventArgs e) => viewStatusLabel.Text = tabLibrary.Text;
+
+    private void cha(object sender, System.EventArgs e) => viewStatusLabel.Text = tabCreate.Text;
+
+    private void chb(object sender, System.EventArgs e) => viewStatusLabel.Text = string.Empty;
+
+    /// <summary>
+    /// Entering the graph tab starts drawing again.
+    /// </summary>
+    private void chc(object sender, System.EventArgs e)
+    {
+        ViewerState.isPaused = false;
+        ViewerState.needsRedraw = true;
+    }
+
+    private void chd(object sender, System.EventArgs e) => ViewerState.isPaused = true;
 }

@@ -119,4 +119,6 @@ public sealed partial class MainForm2 : Form
 
         base.Dispose(disposing);
     }
+
+    private void toolStripComboBox1_SelectedIndexChanged(object sender, System.EventArgs e) => statusLabel1.Text = toolStripComboBox1.Text;
 }

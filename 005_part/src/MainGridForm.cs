@@ -49,4 +49,12 @@ public sealed partial class MainGridForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+        {
+            textBox1.Text = System.Convert.ToString(dataGridView1[e.ColumnIndex, e.RowIndex].Value);
+        }
+    }
 }

@@ -29,4 +29,16 @@ internal sealed partial class PartPresenter
     private static Dictionary<PinCheckError, CommandDescriptor> commands = [];
 
     internal static string[] styleNames = new[] { StringLookup.lho(-537335930), StringLookup.lho(-537335907) };
+
+    /// <summary>
+    /// One command for each pin check error; NONE is the only one that is not an error.
+    /// </summary>
+    private static void RegisterCommands()
+    {
+        foreach (PinCheckError error in System.Enum.GetValues(typeof(PinCheckError)))
+        {
+            MessageSeverity severity = error == PinCheckError.NONE ? MessageSeverity.INFO : MessageSeverity.ERROR;
+            commands[error] = new CommandDescriptor(error, error.ToString(), severity, error.ToString(), []);
+        }
+    }
 }

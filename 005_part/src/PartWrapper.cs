@@ -35,4 +35,17 @@ public sealed partial class PartWrapper : IPart
     {
         return part;
     }
+
+    internal string GetName() => part.name;
+
+    private void Initialize(bool changed)
+    {
+        modified = changed;
+        loaded = true;
+    }
+
+    /// <summary>
+    /// Collects the pins of the part's first view again.
+    /// </summary>
+    private void Rebuild() => pins = part.lView.Count > 0 ? new PinCollector((dbView)part.lView[0]) : null;
 }

@@ -47,4 +47,20 @@ internal sealed partial class ScaledPart : GeometryBase
     internal override double GetHeight() => Depth;
     internal override Vector3D[] GetVertices() => Corners(Length, Depth);
     internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
+
+    /// <summary>
+    /// The top face is Factor of the base; the margins are what is left on each side, and with the
+    /// flag set the Offset is taken off the thickness.
+    /// </summary>
+    private void ApplyScaling(bool flag)
+    {
+        Ratio = Factor;
+        Margin = Length * (1d - Factor) / 2d;
+        Spacing = Depth * (1d - Factor) / 2d;
+        Tolerance = Offset;
+        if (flag)
+        {
+            Thickness -= Offset;
+        }
+    }
 }

@@ -53,4 +53,15 @@ internal abstract partial class ShapeBase2
 		// The connection list is created only after both ports are added.
 		this.connectionList = new List<PageExporter>();
 	}
+
+	/// <summary>
+	/// Adds the port at the next index and under its colour name.
+	/// </summary>
+	internal void AddPort(ColorPalette3 port)
+	{
+		ports.Add(port);
+		portsByName[port.ColorName()] = port;
+	}
+
+	internal void AddPort(ColorPalette3.NamedColor color) => AddPort(new ColorPalette3(color));
 }

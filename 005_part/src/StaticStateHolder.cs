@@ -19,7 +19,10 @@ internal static partial class StaticStateHolder
         {
             SetValue(0L);
         }
-    }
+    
+
+        private void SetValue(long value) => counter = (int)value;
+}
 
     /// <summary>
     /// Holds no state.

@@ -39,4 +39,6 @@ internal sealed partial class TableBuilder
     /// in the constructor.
     /// </summary>
     internal static string[] columnNames = ["Termial Name", "VALID-CHARS", "NUM_INVALID", "PADS-INVALID", "INVALIDATTRIB", "CUI"];
+
+    private void byj(dbPack pack) => sourceName = pack.name;
 }

@@ -53,4 +53,12 @@ internal sealed partial class TextFilter
 	/// Stays null until something assigns it; nothing in this class does so.
 	/// </summary>
 	internal static Dictionary<char, char> EscapeMap;
+
+	private void Initialize_EA_NameAlias()
+	{
+		EA_NameAlias = new Dictionary<int, char[]>();
+		EA_ALL_NameAlias = new Dictionary<int, char[]>();
+	}
+
+	internal void hjo(StringRegistry registry) => TxtProgress = registry;
 }

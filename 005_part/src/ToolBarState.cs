@@ -6,4 +6,11 @@ internal sealed class ToolBarState
     public ToolBarState()
     {
     }
+
+    /// <summary>
+    /// Called when the pad tool closes; the tool bar keeps no state to reset.
+    /// </summary>
+    internal static void fhq()
+    {
+    }
 }

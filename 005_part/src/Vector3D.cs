@@ -48,4 +48,16 @@ internal sealed partial class Vector3D
         // Joins the three components with the same separator in x, y, z order.
         return PlaceholderVt.ipq(btm()) + StringLookup.lho(-537317308) + PlaceholderVt.ipq(btn()) + StringLookup.lho(-537317308) + PlaceholderVt.ipq(bto());
     }
+
+    internal double btm() => xValue;
+
+    internal void btm(double value) => xValue = value;
+
+    internal double btn() => yValue;
+
+    internal void btn(double value) => yValue = value;
+
+    internal double bto() => zValue;
+
+    internal void bto(double value) => zValue = value;
 }

@@ -97,4 +97,59 @@ internal sealed class ViewerState
     private static bool hasSelection = false;
     private static Rectangle selectionBounds = new Rectangle(0, 0, 0, 0);
 
+    /// <summary>
+    /// The main form whose preview panel this state draws on; cleared when that form closes.
+    /// </summary>
+    public static MainForm evz;
+
+    /// <summary>
+    /// Resize asks for a redraw; a mouse press starts a drag from its point.
+    /// </summary>
+    public static void exn(object sender, System.EventArgs e)
+    {
+        needsRedraw = true;
+        if (e is MouseEventArgs mouse)
+        {
+            isDragging = true;
+            dragStart = mouse.Location;
+            dragEnd = mouse.Location;
+        }
+    }
+
+    public static void exo(object sender, MouseEventArgs e)
+    {
+        if (isDragging)
+        {
+            dragEnd = e.Location;
+            needsRedraw = true;
+        }
+    }
+
+    /// <summary>
+    /// A mouse release, or the mouse entering the panel, ends any drag.
+    /// </summary>
+    public static void exp(object sender, System.EventArgs e) => isDragging = false;
+
+    /// <summary>
+    /// The wheel zooms in or out by zoomStep percent.
+    /// </summary>
+    public static void exm(object sender, MouseEventArgs e)
+    {
+        double factor = e.Delta > 0 ? 1.0 + (zoomStep / 100.0) : 1.0 / (1.0 + (zoomStep / 100.0));
+        scaleX *= factor;
+        scaleY *= factor;
+        needsRedraw = true;
+    }
+
+    /// <summary>
+    /// Back to the start: no view, no drag, unit scale.
+    /// </summary>
+    public static void eyl()
+    {
+        currentView = null;
+        isDragging = false;
+        scaleX = 1.0;
+        scaleY = 1.0;
+        needsRedraw = false;
+    }
 }

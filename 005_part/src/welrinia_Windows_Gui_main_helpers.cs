@@ -111,6 +111,14 @@ internal sealed partial class ImportJob
         Assign(true);
     }
 
+    private void SetSource(string value) => sourceText = value;
+    private void SetCategory(string value) => categoryText = value;
+    private void SetPrefix(string value) => prefixText = value;
+    private void SetSuffix(string value) => suffixText = value;
+    private void SetNote(string value) => noteText = value;
+    private void Assign(string value) => targetText = value;
+    private void Assign(string[] value) => items = value;
+    private void Assign(bool value) => isEnabled = value;
 }
 
 public sealed partial class ProjectSetupForm : Form
@@ -472,6 +480,8 @@ public sealed partial class ProjectDocument : INameEditor
     public void SetDescription(string value) => currentNote = value;
 
     public string GetLabel() => title;
+
+    internal string GetFilePath() => System.IO.Path.Combine(folderName ?? string.Empty, (fileName ?? string.Empty) + extension);
 }
 
 public sealed class AppState3
@@ -992,7 +1002,20 @@ internal sealed partial class ColorPalette3
             SetGreen(green);
             SetBlue(blue);
         }
-    }
+    
+
+        internal string GetName() => name;
+
+        private void Set(string value) => name = value;
+
+        private void Set(byte value) => red = value;
+
+        private void SetGreen(byte value) => green = value;
+
+        private void SetBlue(byte value) => blue = value;
+}
+
+    internal string ColorName() => color.GetName();
 }
 
 internal sealed class ToolbarHelper
