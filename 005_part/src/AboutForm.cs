@@ -33,4 +33,8 @@ public sealed partial class AboutForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -22,4 +22,8 @@ public sealed partial class AboutForm2 : System.Windows.Forms.Form
     private System.Windows.Forms.PictureBox pbDim;
     private System.Windows.Forms.Label lblCallout;
     private System.Windows.Forms.Label lblDim;
+
+    private void cmf()
+    {
+    }
 }

@@ -24,4 +24,10 @@ public sealed partial class AboutForm3 : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        richTextBox1 = new RichTextBox();
+        Controls.Add(richTextBox1);
+    }
 }

@@ -40,4 +40,8 @@ public sealed partial class BrowserForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -27,4 +27,8 @@ public sealed partial class ChoiceDialog2 : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

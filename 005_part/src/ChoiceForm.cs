@@ -30,4 +30,8 @@ public sealed partial class ChoiceForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -45,4 +45,8 @@ public sealed partial class ComparisonDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

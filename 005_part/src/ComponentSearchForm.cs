@@ -62,4 +62,8 @@ public sealed partial class ComponentSearchForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -49,4 +49,8 @@ public sealed partial class ConfigForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -20,4 +20,8 @@ public sealed partial class ConfirmForm : System.Windows.Forms.Form
     private RadioButton rbAll;
     private Button btnCreate;
     private Button btnSkip;
+
+    private void cnn()
+    {
+    }
 }

@@ -36,4 +36,8 @@ public sealed partial class EntryForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

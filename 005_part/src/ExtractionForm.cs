@@ -41,4 +41,8 @@ public sealed partial class ExtractionForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void fhk()
+    {
+    }
 }

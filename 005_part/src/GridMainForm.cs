@@ -194,4 +194,21 @@ public sealed partial class GridMainForm : System.Windows.Forms.Form, IPinPanelH
 	public void Recalculate() => grd_itemview_in.Refresh();
 
 	public void Commit() => Flush();
+
+	private void InitializeComponent()
+	{
+		grd_itemview_in = new DataGridView();
+		grd_itemview_out = new DataGridView();
+		Controls.Add(grd_itemview_in);
+		Controls.Add(grd_itemview_out);
+	}
+
+	/// <summary>
+	/// Both pin grids take their columns from the table they are given.
+	/// </summary>
+	private void makeGrid()
+	{
+		grd_itemview_in.AutoGenerateColumns = true;
+		grd_itemview_out.AutoGenerateColumns = true;
+	}
 }

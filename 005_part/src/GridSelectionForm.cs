@@ -38,4 +38,10 @@ public sealed partial class GridSelectionForm : Form
         }
         base.Dispose(disposing);
     }
+
+	private void InitializeComponent()
+	{
+		dataGridView_selectObject = new DataGridView();
+		Controls.Add(dataGridView_selectObject);
+	}
 }

@@ -69,6 +69,11 @@ public sealed partial class LicenseDialog : Form, IPinHandler, IActionHandler
     public void OnSelected(EventSource source, object item) => currentName = item?.ToString();
 
     public void OnDeselected(EventSource source, object item) => currentName = null;
+
+    private void mib()
+    {
+        helpProvider = new HelpProvider();
+    }
 }
 public sealed partial class ListDialog : Form
 {
@@ -90,6 +95,10 @@ public sealed partial class ListDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void fkh()
+    {
     }
 }
 public sealed partial class ChoiceDialog : Form
@@ -118,6 +127,10 @@ public sealed partial class ChoiceDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void fkq()
+    {
     }
 }
 /// <summary>
@@ -290,6 +303,10 @@ public sealed partial class FilterDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void mjl()
+    {
+    }
 }
 internal sealed class DrawingSurface
 {
@@ -387,6 +404,10 @@ public sealed partial class SelectionDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void mjs()
+    {
+    }
 }
 public sealed class ExtractionResult
 {
@@ -455,6 +476,10 @@ public sealed partial class PairingDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void fqy()
+    {
     }
 }
 internal sealed class ViewHelper

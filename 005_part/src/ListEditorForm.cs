@@ -38,4 +38,8 @@ public sealed partial class ListEditorForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -27,4 +27,8 @@ public sealed partial class ListPickerForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

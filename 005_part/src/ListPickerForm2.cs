@@ -32,4 +32,8 @@ public sealed partial class ListPickerForm2 : Form
 		}
 		base.Dispose(disposing);
 	}
+
+	private void InitializeComponent()
+	{
+	}
 }

@@ -199,4 +199,24 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     private System.Windows.Forms.PictureBox pictureBox1;
     private System.Windows.Forms.GroupBox groupBox20;
     private System.Windows.Forms.Button button45;
+
+    private void chc()
+    {
+        tabCreate = new TabPage();
+        tabLibrary = new TabPage();
+        previewPanel = new Panel();
+        btnStandardApply = new Button();
+        tabGraph = new TabPage();
+        viewStatusLabel = new ToolStripStatusLabel();
+        mainTabControl = new TabControl();
+        mainStatusStrip = new StatusStrip();
+        mainTabControl.TabPages.Add(tabCreate);
+        mainTabControl.TabPages.Add(tabLibrary);
+        Controls.Add(previewPanel);
+        Controls.Add(btnStandardApply);
+        mainTabControl.TabPages.Add(tabGraph);
+        mainStatusStrip.Items.Add(viewStatusLabel);
+        Controls.Add(mainTabControl);
+        Controls.Add(mainStatusStrip);
+    }
 }

@@ -121,4 +121,16 @@ public sealed partial class MainForm2 : Form
     }
 
     private void toolStripComboBox1_SelectedIndexChanged(object sender, System.EventArgs e) => statusLabel1.Text = toolStripComboBox1.Text;
+
+    private void InitializeComponent()
+    {
+        statusLabel1 = new ToolStripStatusLabel();
+        toolStripComboBox1 = new ToolStripComboBox();
+        statusStrip1 = new StatusStrip();
+        toolStrip1 = new ToolStrip();
+        statusStrip1.Items.Add(statusLabel1);
+        toolStrip1.Items.Add(toolStripComboBox1);
+        Controls.Add(statusStrip1);
+        Controls.Add(toolStrip1);
+    }
 }

@@ -57,4 +57,12 @@ public sealed partial class MainGridForm : Form
             textBox1.Text = System.Convert.ToString(dataGridView1[e.ColumnIndex, e.RowIndex].Value);
         }
     }
+
+    private void InitializeComponent()
+    {
+        dataGridView1 = new DataGridView();
+        textBox1 = new TextBox();
+        Controls.Add(dataGridView1);
+        Controls.Add(textBox1);
+    }
 }

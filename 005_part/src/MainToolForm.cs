@@ -39,4 +39,8 @@ public sealed partial class MainToolForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -34,4 +34,10 @@ public sealed partial class MessageDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        messageTextBox = new TextBox();
+        Controls.Add(messageTextBox);
+    }
 }

@@ -31,4 +31,8 @@ public sealed partial class ModeSelectForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -36,4 +36,8 @@ public sealed partial class NoteDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void feg()
+    {
+    }
 }

@@ -24,4 +24,8 @@ public sealed partial class NotesForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

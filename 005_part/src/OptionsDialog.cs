@@ -54,4 +54,10 @@ public sealed partial class OptionsDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void ezf()
+    {
+        extraOptionCheckBox = new CheckBox();
+        Controls.Add(extraOptionCheckBox);
+    }
 }

@@ -67,4 +67,8 @@ internal sealed partial class OptionsForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

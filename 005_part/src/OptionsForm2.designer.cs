@@ -49,4 +49,8 @@ public sealed partial class OptionsForm2 : System.Windows.Forms.Form
     private System.Windows.Forms.Label label11;
     private System.Windows.Forms.TextBox edPad;
     private System.Windows.Forms.TextBox edUnit;
+
+    private void bzw()
+    {
+    }
 }

@@ -32,4 +32,8 @@ public sealed partial class OptionsForm3 : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -21,4 +21,8 @@ public sealed partial class OptionsForm4 : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

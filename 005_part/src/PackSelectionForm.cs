@@ -28,4 +28,8 @@ public sealed partial class PackSelectionForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

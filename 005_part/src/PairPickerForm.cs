@@ -50,4 +50,12 @@ public sealed partial class PairPickerForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        lb_summary = new ListBox();
+        lb_details = new ListBox();
+        Controls.Add(lb_summary);
+        Controls.Add(lb_details);
+    }
 }

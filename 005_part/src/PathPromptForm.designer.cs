@@ -21,4 +21,8 @@ public sealed partial class PathPromptForm : System.Windows.Forms.Form
     private System.Windows.Forms.CheckedListBox JumpToLayerCheckedListBox;
     private System.Windows.Forms.Button SmartViewOKButton;
     private System.Windows.Forms.Label Label1;
+
+    private void cla()
+    {
+    }
 }

@@ -34,4 +34,8 @@ public sealed partial class PdfFindForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -57,4 +57,10 @@ public sealed partial class PreviewForm : Form
         // The form is shown only after the HTML is set, so it never appears with an empty page.
         this.Show();
     }
+
+    private void InitializeComponent()
+    {
+        webBrowser1 = new WebBrowser();
+        Controls.Add(webBrowser1);
+    }
 }

@@ -34,4 +34,10 @@ internal sealed partial class ProgressForm : System.Windows.Forms.Form
     private Button btnRemove;
     private ListBox lbRemove;
     private Button btnClose;
+
+    private void cnc()
+    {
+        Label1 = new Label();
+        Controls.Add(Label1);
+    }
 }

@@ -60,4 +60,10 @@ public sealed partial class PropertyEditForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        textBox1 = new TextBox();
+        Controls.Add(textBox1);
+    }
 }

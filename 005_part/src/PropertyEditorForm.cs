@@ -40,4 +40,8 @@ public sealed partial class PropertyEditorForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

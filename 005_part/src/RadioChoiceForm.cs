@@ -35,4 +35,8 @@ public sealed partial class RadioChoiceForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

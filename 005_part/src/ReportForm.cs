@@ -59,4 +59,8 @@ internal sealed partial class ReportForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

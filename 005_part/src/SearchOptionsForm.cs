@@ -57,4 +57,8 @@ public sealed partial class SearchOptionsForm : Form
         }
         base.Dispose(disposing);
     }
+
+	private void InitializeComponent()
+	{
+	}
 }

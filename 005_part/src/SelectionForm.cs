@@ -56,4 +56,8 @@ public sealed partial class SelectionForm : Form
         }
         base.Dispose(disposing);
     }
+
+	private void InitializeComponent()
+	{
+	}
 }

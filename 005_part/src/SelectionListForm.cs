@@ -50,4 +50,14 @@ public sealed partial class SelectionListForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        groupBox1 = new GroupBox();
+        radioButton2 = new RadioButton();
+        groupBox3 = new GroupBox();
+        Controls.Add(groupBox1);
+        Controls.Add(radioButton2);
+        Controls.Add(groupBox3);
+    }
 }

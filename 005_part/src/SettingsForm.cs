@@ -57,4 +57,10 @@ public sealed partial class SettingsForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        panel1 = new Panel();
+        Controls.Add(panel1);
+    }
 }

@@ -53,4 +53,8 @@ internal sealed partial class SettingsForm2 : Form
         }
         base.Dispose(disposing);
     }
+
+    private void fbi()
+    {
+    }
 }

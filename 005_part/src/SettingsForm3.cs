@@ -212,4 +212,8 @@ public sealed partial class SettingsForm3 : Form
         }
         base.Dispose(disposing);
     }
+
+	private void InitializeComponent()
+	{
+	}
 }

@@ -101,4 +101,8 @@ public sealed partial class SettingsTabForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -31,4 +31,8 @@ public sealed partial class SimpleDialogForm : Form, INameValidator
     /// A name is valid when it is not blank and holds no character that a file name cannot hold.
     /// </summary>
     public bool IsValidName(string name) => !string.IsNullOrWhiteSpace(name) && name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0;
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -39,4 +39,8 @@ public sealed partial class TextInputForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

@@ -43,4 +43,10 @@ public sealed partial class TextViewerForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        lb_MsgInfo = new ListBox();
+        Controls.Add(lb_MsgInfo);
+    }
 }

@@ -37,4 +37,8 @@ partial class ToolForm
         }
         base.Dispose(disposing);
     }
+
+    private void lzp()
+    {
+    }
 }

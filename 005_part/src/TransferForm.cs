@@ -33,4 +33,8 @@ public sealed partial class TransferForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }

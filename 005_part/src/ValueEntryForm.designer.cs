@@ -23,4 +23,8 @@ partial class ValueEntryForm
         }
         base.Dispose(disposing);
     }
+
+    private void bxm()
+    {
+    }
 }

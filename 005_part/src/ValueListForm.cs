@@ -30,4 +30,10 @@ public sealed partial class ValueListForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+        lstDatas = new ListBox();
+        Controls.Add(lstDatas);
+    }
 }

@@ -152,6 +152,10 @@ public sealed partial class ProjectSetupForm : Form
 
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }
 
 internal sealed class InitState
@@ -638,6 +642,10 @@ public sealed partial class ColumnMappingForm : Form
 
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }
 
 internal sealed class LineShape : SectionElement
@@ -699,6 +707,10 @@ public sealed partial class LayerListForm : Form
 
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }
 
 internal sealed class DimensionHelper
@@ -758,6 +770,10 @@ public sealed partial class OptionsForm5 : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
     }
 }
 
@@ -838,6 +854,10 @@ public sealed partial class SettingsForm5 : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
     }
 }
 
@@ -947,6 +967,10 @@ public sealed partial class SearchForm : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
     }
 }
 
