@@ -224,6 +224,17 @@ public sealed class UpdateChecker
             MessageBox.Show("Update Information Obtaining Fault." + Palette.lfs(), "Update Information");
         }
     }
+
+    /// <summary>
+    /// Shows the update form when the server names a version other than the running one.
+    /// </summary>
+    public void ApplyDefaults()
+    {
+        if (latestVersion.Length > 0 && latestVersion != currentVersion)
+        {
+            new BrowserForm(this).ShowDialog();
+        }
+    }
 }
 public sealed partial class PinCollector
 {

@@ -592,4 +592,36 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
     public void OnDeselected(EventSource source, object item) => Refresh();
 
     public void Notify(EventSource source) => Refresh();
+
+    /// <summary>
+    /// Keeps the licence session that the start checked out; the timer runs at its recheck period,
+    /// ExtractionBase.timeoutMs.
+    /// </summary>
+    internal void gnj(ExtractionBase project)
+    {
+        extraction = project;
+        timer.Interval = ExtractionBase.timeoutMs;
+    }
+
+    private void InitializeState()
+    {
+        Text = ApplicationTitle;
+        loaded = true;
+    }
+
+    /// <summary>
+    /// The wheel does not change the combo box's choice.
+    /// </summary>
+    private void ComboBox_MouseWheel(object sender, MouseEventArgs e) => ((HandledMouseEventArgs)e).Handled = true;
+
+    private void InitializeComponent()
+    {
+        timer = new Timer();
+        toolStrip3 = new ToolStrip();
+        toolCombo3 = new ToolStripComboBox();
+        toolStrip5 = new ToolStrip();
+        Controls.Add(toolStrip3);
+        toolStrip3.Items.Add(toolCombo3);
+        Controls.Add(toolStrip5);
+    }
 }
