@@ -10,5 +10,5 @@ internal sealed class CircleElement : ShapeBase2
 		this.geometry = new ScaledPart(diffPintype.ColorName(), this.position, GoldPadWidth, GoldPadHeight, GoldLength, 0.9, 0.01, false);
 	}
 
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+	internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

@@ -31,7 +31,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
         ViewerState.evz = null;
-        Palette.lbt.Refresh();
+        Palette.lbu.Refresh();
 
         ServiceHolder.documentService = null;
     }

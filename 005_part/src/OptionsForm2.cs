@@ -15,7 +15,7 @@ public sealed partial class OptionsForm2 : Form
         ReportWriter.ezr();
         ToolBarState.fhq();
         ViewerState.eyl();
-        Palette.lbt.Refresh();
+        Palette.lbu.Refresh();
         // The shared commands are cleared last, after the other states are reset.
         SharedServices.Commands = null;
     }

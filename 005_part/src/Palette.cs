@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// The program's shared state: version, update addresses, library path, licence feature, the
-/// library service and the controls that other forms refresh.
+/// library service, the preview panel (lbu) that forms refresh as they close, and a button (ldd).
 /// </summary>
 internal static class Palette
 {
@@ -15,7 +15,6 @@ internal static class Palette
     internal static bool lfk;
     internal static Panel lbu;
     internal static Button ldd;
-    internal static Control lbt;
     internal static LibraryService lfj;
 
     /// <summary>

@@ -41,11 +41,11 @@ public sealed partial class SettingsForm : Form
     }
 
     /// <summary>
-    /// Refreshes Palette.lbt and clears the shared data service. base.OnFormClosing is not called.
+    /// Refreshes Palette.lbu and clears the shared data service. base.OnFormClosing is not called.
     /// </summary>
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
-        Palette.lbt.Refresh();
+        Palette.lbu.Refresh();
         ServiceHolder.dataService = null;
     }
 
