@@ -19,11 +19,34 @@ internal partial class SectionElement : ShapeBase2
     {
         // The element is placed at the origin, raised by elevation along the Z axis.
         position = new Vector3D(0d, 0d, elevation);
-        shape = BuildShape(color.ToColor(), x1, y1, depth);
+        geometry = BuildShape(color.ColorName(), x1, y1, depth);
         HalfWidth = (x2 - x1) / 2d;
         HalfHeight = (y2 - y1) / 2d;
         // Runs after HalfWidth and HalfHeight are set, so the rebuild uses the current extents.
         BuildShape();
+    }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    private double Depth;
+
+    /// <summary>
+    /// Starts the section at (x, y) with the given depth; BuildShape() gives it its extents.
+    /// </summary>
+    private GeometryBase BuildShape(string name, double x, double y, double depth)
+    {
+        Left = x;
+        Top = y;
+        Depth = depth;
+        return new TriplePropertyElement(name, new Vector3D(x, y, position.bto()), 0d, 0d, depth);
+    }
+
+    private void BuildShape()
+    {
+        Right = Left + (2d * HalfWidth);
+        Bottom = Top + (2d * HalfHeight);
+        CenterX = Left + HalfWidth;
+        geometry = new TriplePropertyElement(label, new Vector3D(Left, Top, position.bto()), Right - Left, Bottom - Top, Depth);
     }
 }
 
@@ -41,6 +64,11 @@ internal sealed class ColumnWithCap : FrameShape
         // filled and visible.
         connectionList.Add(new ReferencedElement(ColorPalette3.red.GetName(), new Vector3D(0d, 0d, bottom + innerHeight), 0.5, true, true));
     }
+
+    /// <summary>
+    /// Replaces the first port, the shape's own colour.
+    /// </summary>
+    private void SetColor(ColorPalette3.NamedColor color) => ports[0] = new ColorPalette3(color);
 }
 
 internal sealed class DoubleOffsetElement : BasePathElement
@@ -85,11 +113,18 @@ internal partial class ListedElement : ShapeBase2
         rotation = rotationValue;
         position = new Vector3D(0d, 0d, elevation);
         // The shape is created from the given kind and dimensions before thickness is assigned.
-        shape = CreateShape(kind, color, width, height, depth);
+        geometry = CreateShape(kind, color, width, height, depth);
         thickness = thicknessValue;
         points = new List<Vector3D>();
         values = new List<double>();
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    /// <summary>
+    /// A 角形 shape is a plain rectangle; any other kind is a scaled part, as in PillarShape.
+    /// </summary>
+    private GeometryBase CreateShape(GeometryBase.ShapeKind kind, ColorPalette3 color, double width, double height, double depth) => kind == GeometryBase.ShapeKind.角形 ? new RectangularPart(color.ColorName(), position, width, height) : new ScaledPart(color.ColorName(), position, width, height, depth);
 }
 
 internal sealed class TriplePropertyElement : GeometryBase
@@ -107,6 +142,13 @@ internal sealed class TriplePropertyElement : GeometryBase
         valueB = second;
         valueC = third;
     }
+
+    internal override double GetArea() => valueA * valueB;
+    internal override double GetPerimeter() => 2d * (valueA + valueB);
+    internal override double GetWidth() => valueA;
+    internal override double GetHeight() => valueB;
+    internal override Vector3D[] GetVertices() => Corners(valueA, valueB);
+    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }
 
 internal sealed class ReferencedElement : PageExporter
@@ -128,6 +170,8 @@ internal sealed class ReferencedElement : PageExporter
         isFilled = filled;
         isVisible = visible;
     }
+
+    internal override void Write(System.IO.StreamWriter writer) => WriteRecord(writer, point, size, isFilled, isVisible);
 }
 
 internal sealed class SimpleElement : BasePathElement

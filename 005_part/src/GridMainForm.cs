@@ -160,4 +160,55 @@ public sealed partial class GridMainForm : System.Windows.Forms.Form, IPinPanelH
         }
         base.Dispose(disposing);
     }
+
+	private ProcessorBase processor;
+
+	public void Bind(DocumentHost host) => m_childForm = host;
+
+	public void OnSelected(EventSource source, object item) => grd_itemview_in.Select();
+
+	public void OnDeselected(EventSource source, object item) => grd_itemview_in.ClearSelection();
+
+	public void Flush()
+	{
+		grd_itemview_in.EndEdit();
+		grd_itemview_out.EndEdit();
+	}
+
+	public void LoadTable(System.Data.DataTable table, ColumnType kind)
+	{
+		m_marker = kind;
+		grd_itemview_in.DataSource = table;
+	}
+
+	public void LoadTable() => makeGrid();
+
+	public void Attach(ProcessorBase p0) => processor = p0;
+
+	public void Attach() => processor?.Process();
+
+	public void Detach() => processor = null;
+
+	public void Rebuild() => makeGrid();
+
+	public void Recalculate() => grd_itemview_in.Refresh();
+
+	public void Commit() => Flush();
+
+	private void InitializeComponent()
+	{
+		grd_itemview_in = new DataGridView();
+		grd_itemview_out = new DataGridView();
+		Controls.Add(grd_itemview_in);
+		Controls.Add(grd_itemview_out);
+	}
+
+	/// <summary>
+	/// Both pin grids take their columns from the table they are given.
+	/// </summary>
+	private void makeGrid()
+	{
+		grd_itemview_in.AutoGenerateColumns = true;
+		grd_itemview_out.AutoGenerateColumns = true;
+	}
 }

@@ -61,6 +61,19 @@ public sealed partial class LicenseDialog : Form, IPinHandler, IActionHandler
         }
         base.Dispose(disposing);
     }
+
+    private DocumentHost documentHost;
+
+    public void Bind(DocumentHost host) => documentHost = host;
+
+    public void OnSelected(EventSource source, object item) => currentName = item?.ToString();
+
+    public void OnDeselected(EventSource source, object item) => currentName = null;
+
+    private void mib()
+    {
+        helpProvider = new HelpProvider();
+    }
 }
 public sealed partial class ListDialog : Form
 {
@@ -82,6 +95,10 @@ public sealed partial class ListDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void fkh()
+    {
     }
 }
 public sealed partial class ChoiceDialog : Form
@@ -110,6 +127,10 @@ public sealed partial class ChoiceDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void fkq()
+    {
     }
 }
 /// <summary>
@@ -203,6 +224,17 @@ public sealed class UpdateChecker
             MessageBox.Show("Update Information Obtaining Fault." + Palette.lfs(), "Update Information");
         }
     }
+
+    /// <summary>
+    /// Shows the update form when the server names a version other than the running one.
+    /// </summary>
+    public void ApplyDefaults()
+    {
+        if (latestVersion.Length > 0 && latestVersion != currentVersion)
+        {
+            new BrowserForm(this).ShowDialog();
+        }
+    }
 }
 public sealed partial class PinCollector
 {
@@ -217,6 +249,15 @@ public sealed partial class PinCollector
     {
         sourceView = view;
         pins = fnk(view);
+    }
+
+    /// <summary>
+    /// The pins of the view, in its order.
+    /// </summary>
+    private List<dbPin> fnk(dbView view)
+    {
+        isCollected = true;
+        return new List<dbPin>(System.Linq.Enumerable.OfType<dbPin>(view.lPin));
     }
 }
 internal sealed class AnnotationHelper
@@ -273,6 +314,10 @@ public sealed partial class FilterDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void mjl()
+    {
+    }
 }
 internal sealed class DrawingSurface
 {
@@ -324,6 +369,11 @@ internal sealed partial class TableBuilder2
         fpl(columns);
         fpl(includeHeader);
     }
+
+    private void fpl(System.Data.DataTable value) => table = value;
+    private void fpl(string value) => title = value;
+    private void fpl(string[] value) => columns = value;
+    private void fpl(bool value) => includeHeader = value;
 }
 public sealed class ToolRegistry
 {
@@ -364,6 +414,10 @@ public sealed partial class SelectionDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void mjs()
+    {
     }
 }
 public sealed class ExtractionResult
@@ -434,6 +488,10 @@ public sealed partial class PairingDialog : Form
         }
         base.Dispose(disposing);
     }
+
+    private void fqy()
+    {
+    }
 }
 internal sealed class ViewHelper
 {
@@ -489,17 +547,19 @@ internal sealed class PillarShape : ShapeBase2
         // gets a scaled part with the 0.82 and 0.18 ratios and the 等倍拡大 style.
         if (kind == GeometryBase.ShapeKind.角形)
         {
-            hit = new RectangularPart(palette.jyy(), new Vector3D(width / 2.0, 0.0, elevation), width, height / 2.0);
+            geometry = new RectangularPart(palette.ColorName(), new Vector3D(width / 2.0, 0.0, elevation), width, height / 2.0);
         }
         else
         {
-            hit = new ScaledPart(palette.jyy(), new Vector3D(0.0, 0.0, elevation), width, height, depth, 0.82, 0.18, false);
+            geometry = new ScaledPart(palette.ColorName(), new Vector3D(0.0, 0.0, elevation), width, height, depth, 0.82, 0.18, false);
             style = GeometryBase.ShapeKind.等倍拡大;
         }
 
         this.topMargin = topMargin;
         this.sideMargin = sideMargin;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 internal sealed class SegmentHelper
 {
@@ -549,6 +609,9 @@ internal sealed partial class RangeSet
             values[index++] = value;
         }
     }
+
+    private void ftd(string value) => name = value;
+    private void ftd(bool value) => isRange = value;
 }
 internal sealed class SizeHelper
 {
@@ -594,10 +657,17 @@ internal class ArchShape : ShapeBase2
         // Overrides the field's 0.7 default, so every instance built here uses 0.8.
         heightRatio = 0.8;
 
-        hit = __n9d6607850ee9718adc72b037(palette.jyy(), width, height, depth);
+        geometry = __n9d6607850ee9718adc72b037(palette.ColorName(), width, height, depth);
         // The bottom is the depth measured up from the elevation.
         bottomY = depth + elevation;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
+
+    /// <summary>
+    /// An arch: heightRatio of the height, its top rounded by half the width, depth thick.
+    /// </summary>
+    private GeometryBase __n9d6607850ee9718adc72b037(string name, double width, double height, double depth) => new CurvedSegment(name, position, depth, width, height * heightRatio, width / 2.0);
 }
 internal sealed class StrokeHelper
 {

@@ -1,4 +1,3 @@
-using Builder.Base.DataAccess;
 
 public sealed partial class MainForm2 : Form
 {
@@ -100,12 +99,12 @@ public sealed partial class MainForm2 : Form
     }
 
     /// <summary>
-    /// Clears the static kp.efb reference when the form closes. base.OnFormClosing is not called,
+    /// Clears the static SharedServices.State reference when the form closes. base.OnFormClosing is not called,
     /// so FormClosing subscribers are not raised.
     /// </summary>
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
-        kp.efb = null;
+        SharedServices.State = null;
     }
 
     /// <summary>
@@ -119,5 +118,19 @@ public sealed partial class MainForm2 : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void toolStripComboBox1_SelectedIndexChanged(object sender, System.EventArgs e) => statusLabel1.Text = toolStripComboBox1.Text;
+
+    private void InitializeComponent()
+    {
+        statusLabel1 = new ToolStripStatusLabel();
+        toolStripComboBox1 = new ToolStripComboBox();
+        statusStrip1 = new StatusStrip();
+        toolStrip1 = new ToolStrip();
+        statusStrip1.Items.Add(statusLabel1);
+        toolStrip1.Items.Add(toolStripComboBox1);
+        Controls.Add(statusStrip1);
+        Controls.Add(toolStrip1);
     }
 }

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using Builder.Base.Logging;
-using Spire.Xls;
 
 public sealed partial class OptionsDialog : Form
 {
@@ -54,5 +53,11 @@ public sealed partial class OptionsDialog : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    private void ezf()
+    {
+        extraOptionCheckBox = new CheckBox();
+        Controls.Add(extraOptionCheckBox);
     }
 }

@@ -1,5 +1,4 @@
 using Builder.Base.db;
-using Builder.Base.db.color;
 
 internal static partial class StaticStateHolder
 {
@@ -20,7 +19,10 @@ internal static partial class StaticStateHolder
         {
             SetValue(0L);
         }
-    }
+    
+
+        private void SetValue(long value) => counter = (int)value;
+}
 
     /// <summary>
     /// Holds no state.

@@ -47,6 +47,13 @@ internal abstract partial class PageExporter
     }
 
     internal abstract void Write(StreamWriter writer);
+
+    internal void SetName(string value) => name = value;
+
+    /// <summary>
+    /// Writes one line: the name, then the values, separated by spaces.
+    /// </summary>
+    protected void WriteRecord(StreamWriter writer, params object[] values) => writer.WriteLine(name + " " + string.Join(" ", values));
 }
 
 internal sealed class ReportPage
@@ -104,6 +111,14 @@ internal sealed partial class ImportJob
         Assign(true);
     }
 
+    private void SetSource(string value) => sourceText = value;
+    private void SetCategory(string value) => categoryText = value;
+    private void SetPrefix(string value) => prefixText = value;
+    private void SetSuffix(string value) => suffixText = value;
+    private void SetNote(string value) => noteText = value;
+    private void Assign(string value) => targetText = value;
+    private void Assign(string[] value) => items = value;
+    private void Assign(bool value) => isEnabled = value;
 }
 
 public sealed partial class ProjectSetupForm : Form
@@ -136,6 +151,10 @@ public sealed partial class ProjectSetupForm : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
     }
 }
 
@@ -232,6 +251,27 @@ internal abstract partial class GeometryBase : PageExporter
     internal abstract double GetHeight();
     internal abstract Vector3D[] GetVertices();
     internal abstract double GetDensity();
+
+    internal enum ShapeKind
+    {
+        Default,
+        Frame,
+        等倍拡大,
+        角形
+    }
+
+    internal void SetOrigin(Vector3D value) => origin = value;
+
+    internal override void Write(StreamWriter writer) => WriteRecord(writer, origin, GetWidth(), GetHeight(), GetArea(), GetPerimeter(), GetDensity());
+
+    /// <summary>
+    /// The four corners of a width by height rectangle that starts at the origin.
+    /// </summary>
+    protected Vector3D[] Corners(double width, double height)
+    {
+        double x = origin.btm(), y = origin.btn(), z = origin.bto();
+        return [new Vector3D(x, y, z), new Vector3D(x + width, y, z), new Vector3D(x + width, y + height, z), new Vector3D(x, y + height, z)];
+    }
 }
 
 internal sealed class PrintHelper
@@ -375,11 +415,13 @@ internal class FrameShape : ShapeBase2
         innerWidth = length - (2f * wall);
         // The outline sits at height wall on the z axis and uses the inner size, so it is drawn
         // inside the walls and not on the outer edge.
-        outline = new CurvedSegment(color.GetColor(), new Vector3D(0f, 0f, wall), depth, innerWidth, innerHeight, 0f, false, 0f, 0f, false);
+        geometry = new CurvedSegment(color.ColorName(), new Vector3D(0f, 0f, wall), depth, innerWidth, innerHeight, 0f, false, 0f, 0f, false);
         outerWidth = breadth;
         outerHeight = length;
         style = GeometryBase.ShapeKind.Frame;
     }
+
+    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 
 internal sealed class ArcHelper
@@ -436,6 +478,14 @@ public sealed partial class ProjectDocument : INameEditor
         // The column names are built from the same part that is held in projectData.
         columns = new ColumnNames(part);
     }
+
+    public void SetTitle(string value) => title = value;
+
+    public void SetDescription(string value) => currentNote = value;
+
+    public string GetLabel() => title;
+
+    internal string GetFilePath() => System.IO.Path.Combine(folderName ?? string.Empty, (fileName ?? string.Empty) + extension);
 }
 
 public sealed class AppState3
@@ -592,6 +642,10 @@ public sealed partial class ColumnMappingForm : Form
 
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }
 
 internal sealed class LineShape : SectionElement
@@ -653,6 +707,10 @@ public sealed partial class LayerListForm : Form
 
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }
 
 internal sealed class DimensionHelper
@@ -684,6 +742,9 @@ internal sealed partial class TranslationTable
         targetName = second;
     }
 
+    internal enum TranslationSource
+    {
+    }
 }
 
 public sealed partial class OptionsForm5 : Form
@@ -709,6 +770,10 @@ public sealed partial class OptionsForm5 : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
     }
 }
 
@@ -789,6 +854,10 @@ public sealed partial class SettingsForm5 : Form
         }
 
         base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
     }
 }
 
@@ -899,6 +968,10 @@ public sealed partial class SearchForm : Form
 
         base.Dispose(disposing);
     }
+
+    private void InitializeComponent()
+    {
+    }
 }
 
 internal sealed partial class ColorPalette3
@@ -953,7 +1026,20 @@ internal sealed partial class ColorPalette3
             SetGreen(green);
             SetBlue(blue);
         }
-    }
+    
+
+        internal string GetName() => name;
+
+        private void Set(string value) => name = value;
+
+        private void Set(byte value) => red = value;
+
+        private void SetGreen(byte value) => green = value;
+
+        private void SetBlue(byte value) => blue = value;
+}
+
+    internal string ColorName() => color.GetName();
 }
 
 internal sealed class ToolbarHelper
