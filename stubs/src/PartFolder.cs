@@ -61,7 +61,7 @@ namespace Stubs.PartLibrary
 
         public StubPart Find(Guid uid) => Parts.FirstOrDefault(p => p.Uid == uid);
 
-        private static Guid NameGuid(string name)
+        internal static Guid NameGuid(string name)
         {
             using (var md5 = MD5.Create())
             {

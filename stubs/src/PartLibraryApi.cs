@@ -1,7 +1,8 @@
 // Stub (not part of the program): the part-library API of the stand-in server, at /api/v1, over
 // the parts of a PartFolder: manufacturers, part search (filtered by the query and manufacturer,
 // paged with start and limit), part details with symbol/footprint previews drawn from the part's
-// own file, and export/bxl returning that file. Errors come as {"error_id","error_message"}, 404
+// own file, its distributors and reference design, and export/bxl returning that file (a
+// download: counted and saved for the user). Errors come as {"error_id","error_message"}, 404
 // where nothing is found.
 using System;
 using System.Linq;
@@ -14,10 +15,12 @@ namespace Stubs.PartLibrary
     {
         public const string Root = "/api/v1";
         private readonly PartFolder m_Parts;
+        private readonly StubServer m_Server;
 
         public PartLibraryApi(StubServer server, PartFolder parts)
         {
             m_Parts = parts;
+            m_Server = server;
             server.Map("GET", Root + "/parts/manufacturers", _ => Manufacturers());
             server.Map("GET", Root + "/parts/part_search", PartSearch);
             server.Map("GET", Root + "/parts", PartDetails);
@@ -53,15 +56,7 @@ namespace Stubs.PartLibrary
             return Reply.Json(new
             {
                 hits = hits.Count,
-                results = hits.Skip(start).Take(limit).Select(p => new
-                {
-                    uid = p.Uid,
-                    manufacturer = p.Manufacturer,
-                    mpn = p.Mpn,
-                    symbol_available = p.Component.AttachedSymbols.Any(a => a.ReferencedSymbol != null),
-                    footprint_available = p.Component.ReferencedPattern != null,
-                    threed_available = false
-                })
+                results = hits.Skip(start).Take(limit).Select(LibraryState.Describe)
             });
         }
 
@@ -73,7 +68,27 @@ namespace Stubs.PartLibrary
                 return Reply.Error(404, "NotFoundError", "No part with uid " + request.QueryString["uid"]);
             }
 
-            var previews = request.QueryString["previews_required"];
+            return Reply.Json(new
+            {
+                uid = part.Uid,
+                mfr_uid = part.ManufacturerUid,
+                manufacturer = part.Manufacturer,
+                mpn = part.Mpn,
+                mpn_pdp = (string)null,
+                ul_url = (string)null,
+                distributor_part_numbers = m_Server.Library.DistributorParts(part, null).Select(d => d.Detail),
+                reference_designs = LibraryState.ReferenceDesignFiles(part).Count == 0 ? new object[0] : new[] { LibraryState.ReferenceDesign(part) },
+                preview_data = Previews(part, request.QueryString["previews_required"]),
+                threed_available = LibraryState.ThreeDModel(part) != null,
+                threed_preview_url = ""
+            });
+        }
+
+        /// <summary>
+        /// The preview_data of a part: its symbols ("Symbol") or its footprint ("Footprint") drawn as PNG.
+        /// </summary>
+        internal static object Previews(StubPart part, string previews)
+        {
             var symbols = previews == "Symbol"
                 ? part.Component.AttachedSymbols.Where(a => a.ReferencedSymbol != null).Select(a => new
                 {
@@ -89,20 +104,7 @@ namespace Stubs.PartLibrary
             var footprints = previews == "Footprint" && pattern != null
                 ? new[] { new { name = pattern.Name, type = "Normal", format = "png", data = PreviewRenderer.Render(pattern.ShapeObjects, null, pattern.Pads), preview_url = (string)null } }
                 : null;
-            return Reply.Json(new
-            {
-                uid = part.Uid,
-                mfr_uid = part.ManufacturerUid,
-                manufacturer = part.Manufacturer,
-                mpn = part.Mpn,
-                mpn_pdp = (string)null,
-                ul_url = (string)null,
-                distributor_part_numbers = new object[0],
-                reference_designs = new object[0],
-                preview_data = new { symbol_previews = symbols, footprint_previews = footprints },
-                threed_available = false,
-                threed_preview_url = ""
-            });
+            return new { symbol_previews = symbols, footprint_previews = footprints };
         }
 
         private Reply DownloadBxl(HttpListenerRequest request)
@@ -110,7 +112,13 @@ namespace Stubs.PartLibrary
             var part = FindPart(request.QueryString["part_uuid"]);
             return part == null
                 ? Reply.Error(404, "NotFoundError", "No part with uid " + request.QueryString["part_uuid"])
-                : Reply.File(System.IO.File.ReadAllBytes(part.FilePath));
+                : Download(request, part, System.IO.File.ReadAllBytes(part.FilePath));
+        }
+
+        private Reply Download(HttpListenerRequest request, StubPart part, byte[] file)
+        {
+            m_Server.Library.Record(m_Server.User(request), part);
+            return Reply.File(file);
         }
 
         private StubPart FindPart(string uid) => Guid.TryParse(uid, out var guid) ? m_Parts.Find(guid) : null;

@@ -41,6 +41,12 @@ namespace Stubs.PartLibrary
         public bool IsIssuedAccessToken(string token) =>
             token != null && m_AccessTokens.TryGetValue(token, out var grant) && grant.ExpiresAt > DateTime.UtcNow;
 
+        /// <summary>
+        /// The user (or client) that an issued access token was given to; null for any other token.
+        /// </summary>
+        public string SubjectOf(string token) =>
+            IsIssuedAccessToken(token) ? m_AccessTokens[token].Subject : null;
+
         private Reply Discovery()
         {
             var issuer = m_Settings.BaseUrl;

@@ -6,10 +6,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Stubs.PartLibrary
 {
@@ -48,12 +50,18 @@ namespace Stubs.PartLibrary
             Settings = settings;
             SignIn = new SignInService(this, settings);
             Parts = new PartFolder(settings.PartsFolder);
+            Library = new LibraryState(settings, Parts);
             new PartLibraryApi(this, Parts);
+            new CipApi(this, Library);
+            new DataFeedExportApi(this, Library);
+            new PartsUserApi(this, Library);
+            new VlsApi(this, Library);
         }
 
         public StubSettings Settings { get; }
         public SignInService SignIn { get; }
         public PartFolder Parts { get; }
+        public LibraryState Library { get; }
 
         public void Map(string verb, string path, Func<HttpListenerRequest, Reply> handler, bool needsToken = true)
         {
@@ -134,6 +142,11 @@ namespace Stubs.PartLibrary
             }
         }
 
+        /// <summary>
+        /// The signed-in user a request comes from (the subject of its access token).
+        /// </summary>
+        public string User(HttpListenerRequest request) => SignIn.SubjectOf(BearerToken(request));
+
         private static string BearerToken(HttpListenerRequest request)
         {
             var header = request.Headers["Authorization"];
@@ -160,6 +173,87 @@ namespace Stubs.PartLibrary
             }
 
             return form;
+        }
+
+        /// <summary>
+        /// The request body as JSON (null for an empty body).
+        /// </summary>
+        public static JToken ReadJson(HttpListenerRequest request)
+        {
+            using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
+            {
+                var body = reader.ReadToEnd();
+                return body.Trim().Length == 0 ? null : JToken.Parse(body);
+            }
+        }
+
+        /// <summary>
+        /// The parts of a multipart/form-data body by field name: the file name (null for a plain
+        /// field) and the bytes.
+        /// </summary>
+        public static Dictionary<string, (string FileName, byte[] Data)> ReadMultipart(HttpListenerRequest request)
+        {
+            var boundary = request.ContentType?.Split(';').Select(p => p.Trim())
+                .FirstOrDefault(p => p.StartsWith("boundary=", StringComparison.OrdinalIgnoreCase))?.Substring(9).Trim('"');
+            var body = new MemoryStream();
+            request.InputStream.CopyTo(body);
+            var data = body.ToArray();
+            var parts = new Dictionary<string, (string, byte[])>(StringComparer.OrdinalIgnoreCase);
+            if (boundary == null)
+            {
+                return parts;
+            }
+
+            var delimiter = Encoding.ASCII.GetBytes("--" + boundary);
+            var at = IndexOf(data, delimiter, 0);
+            while (at >= 0)
+            {
+                var start = at + delimiter.Length + 2; // past the delimiter and its CRLF
+                var next = IndexOf(data, delimiter, start);
+                var headersEnd = next < 0 ? -1 : IndexOf(data, Encoding.ASCII.GetBytes("\r\n\r\n"), start);
+                if (headersEnd < 0 || headersEnd > next)
+                {
+                    break;
+                }
+
+                var headers = Encoding.UTF8.GetString(data, start, headersEnd - start);
+                var content = new byte[next - 2 - (headersEnd + 4)]; // the CRLF before the next delimiter is not content
+                Array.Copy(data, headersEnd + 4, content, 0, content.Length);
+                var name = HeaderParameter(headers, "name");
+                if (name != null)
+                {
+                    parts[name] = (HeaderParameter(headers, "filename"), content);
+                }
+
+                at = next;
+            }
+
+            return parts;
+        }
+
+        private static string HeaderParameter(string headers, string name)
+        {
+            var match = System.Text.RegularExpressions.Regex.Match(headers, "[;\\s]" + name + "=(\"([^\"]*)\"|[^;\\r\\n]*)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return match.Success ? (match.Groups[2].Success ? match.Groups[2].Value : match.Groups[1].Value.Trim()) : null;
+        }
+
+        private static int IndexOf(byte[] data, byte[] pattern, int from)
+        {
+            for (var i = Math.Max(from, 0); i <= data.Length - pattern.Length; i++)
+            {
+                var j = 0;
+                while (j < pattern.Length && data[i + j] == pattern[j])
+                {
+                    j++;
+                }
+
+                if (j == pattern.Length)
+                {
+                    return i;
+                }
+            }
+
+            return -1;
         }
 
         public void Dispose()

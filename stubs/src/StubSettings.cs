@@ -1,6 +1,7 @@
 // Stub (not part of the program): settings of the stand-in server in stubs/, read from
 // stubsettings.json: the port it binds on 127.0.0.1, the folder of .bxl part files, and the one
-// client (and the users of the password grant) its sign-in stand-in issues tokens for.
+// client (and the users of the password grant) its sign-in stand-in issues tokens for, the
+// distributors (key and name) and the subscriptions of its users.
 using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
@@ -17,6 +18,20 @@ namespace Stubs.PartLibrary
         public string Scopes { get; set; }
         public int TokenLifetimeSeconds { get; set; } = 3600;
         public Dictionary<string, string> Users { get; set; } = new Dictionary<string, string>();
+        public Dictionary<string, string> Distributors { get; set; } = new Dictionary<string, string>();
+        public List<Subscription> Subscriptions { get; set; } = new List<Subscription>();
+
+        /// <summary>
+        /// A subscription every user holds: its download and part-request allowances.
+        /// </summary>
+        public class Subscription
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+            public string Code { get; set; }
+            public int MaxDownloads { get; set; }
+            public int MaxRequests { get; set; }
+        }
 
         /// <summary>
         /// The address the server answers on; the sign-in authority and the API's BaseUrl alike.
