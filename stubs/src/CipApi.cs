@@ -84,10 +84,11 @@ namespace Stubs.PartLibrary
             var query = request.QueryString;
             var distributor = m_Library.Settings.Distributors.FirstOrDefault(d => d.Key == query["distributor"] || d.Value == query["distributor"]).Key;
             // every distributor carries a part under its manufacturer part number
-            var part = m_Library.Find(query["mfr"], query["mpn"] ?? query["dpn"]);
-            if (part == null || (query["distributor"] != null && distributor == null))
+            var mpn = string.IsNullOrEmpty(query["mpn"]) ? query["dpn"] : query["mpn"];
+            var part = m_Library.Find(query["mfr"], mpn);
+            if (part == null || (!string.IsNullOrEmpty(query["distributor"]) && distributor == null))
             {
-                return Reply.Error(404, "NotFoundError", $"No part {query["mpn"] ?? query["dpn"]} of {query["mfr"]} at {query["distributor"] ?? "any distributor"}");
+                return Reply.Error(404, "NotFoundError", $"No part {mpn} of {query["mfr"]} at {query["distributor"]}");
             }
 
             var pins = part.Component.ComponentPins;

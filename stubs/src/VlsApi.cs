@@ -70,7 +70,12 @@ namespace Stubs.PartLibrary
             server.Map("DELETE", Root + "/vls/requests/attachment", request => WithAttachment(request, (r, a) => { r.Attachments.Remove(a); return Ok(); }, true));
             server.Map("GET", Root + "/vls/user/subscription", request => Reply.Json(library.Settings.Subscriptions.Select(s =>
             {
-                var used = m_Requests.Count(r => r.Subscription == s.Code);
+                int used;
+                lock (m_Requests)
+                {
+                    used = m_Requests.Count(r => r.Subscription == s.Code);
+                }
+
                 return new { subscription_code = s.Code, subscription_type = s.Name, max_requests = s.MaxRequests, used_requests = used, active = used < s.MaxRequests };
             })));
         }
