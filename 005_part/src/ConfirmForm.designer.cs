@@ -21,7 +21,13 @@ public sealed partial class ConfirmForm : System.Windows.Forms.Form
     private Button btnCreate;
     private Button btnSkip;
 
+    /// <summary>
+    /// OK answers the question (the start then opens ProgressForm); closing the window declines.
+    /// </summary>
     private void cnn()
     {
+        btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
+        Controls.Add(btnOK);
+        AcceptButton = btnOK;
     }
 }

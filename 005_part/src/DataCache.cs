@@ -24,14 +24,18 @@ public sealed partial class DataCache
     }
 
     /// <summary>
-    /// Reads the library list file at the path, one name a line; a folder or a missing file gives
-    /// no names.
+    /// Reads the library list file at the path, one name a line, or the names of the files in the
+    /// library folder at the path; a missing path gives no names.
     /// </summary>
     private void Load(string path)
     {
         fileName = path ?? string.Empty;
         loaded = System.IO.File.Exists(fileName);
         names = loaded ? new List<string>(System.IO.File.ReadAllLines(fileName)) : [];
+        if (System.IO.Directory.Exists(fileName))
+        {
+            names = new List<string>(System.Linq.Enumerable.Select(System.IO.Directory.GetFiles(fileName), System.IO.Path.GetFileName));
+        }
     }
 
     /// <summary>

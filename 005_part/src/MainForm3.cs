@@ -36,7 +36,7 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
 
     private SelectionForm selectionForm;
 
-    private ULImportForm importForm = null;
+    private Builder.LormeVik.UI.ULImportForm importForm = null;
 
     private System.ComponentModel.IContainer components = null;
 
@@ -516,7 +516,7 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
                 {
                     importForm.Close();
                 }
-                importForm = new ULImportForm(libraryService.GetUlClient(), loader, factory);
+                importForm = new Builder.LormeVik.UI.ULImportForm(libraryService.GetUlClient(), loader, factory);
                 importForm.Show();
             }
         }
@@ -620,8 +620,19 @@ public sealed partial class MainForm3 : Form, IPanelController, IDesignObject, I
         toolStrip3 = new ToolStrip();
         toolCombo3 = new ToolStripComboBox();
         toolStrip5 = new ToolStrip();
+        menuStrip1 = new MenuStrip();
+        menuItem1 = new ToolStripMenuItem("Import from the online part library...");
         Controls.Add(toolStrip3);
         toolStrip3.Items.Add(toolCombo3);
         Controls.Add(toolStrip5);
+        // The online import: the library service is the one the start set (Palette.lfj).
+        menuItem1.Click += (sender, e) =>
+        {
+            libraryService = Palette.lfj;
+            OpenImportForm();
+        };
+        menuStrip1.Items.Add(menuItem1);
+        Controls.Add(menuStrip1);
+        MainMenuStrip = menuStrip1;
     }
 }

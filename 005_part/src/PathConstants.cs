@@ -22,4 +22,13 @@ public sealed class PathConstants
     private static string pinNumberMapFile = string.Empty;
 
     private static string pinNameMapFile = string.Empty;
+
+    /// <summary>
+    /// Sets both map files to the ones in the library folder (Palette.lcs).
+    /// </summary>
+    internal static void hya(ExtractionBase project)
+    {
+        pinNumberMapFile = System.IO.Path.Combine(Palette.lcs, "pinNumberMap.json");
+        pinNameMapFile = System.IO.Path.Combine(Palette.lcs, "pinNameMap.json");
+    }
 }

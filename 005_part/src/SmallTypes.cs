@@ -53,3 +53,14 @@ public sealed class DocumentHost
 internal sealed class TableBuilder3
 {
 }
+
+/// <summary>
+/// A start-up step run just before the main window is made; nothing in the program names what it
+/// sets up.
+/// </summary>
+internal static class bb
+{
+    internal static void aon()
+    {
+    }
+}

@@ -41,6 +41,15 @@ internal static partial class StartupRunner
         }
 
         Log.Info(StringLookup.lho(-537381465));
+        Run(downloader, updateChecker, project);
+    }
+
+    /// <summary>
+    /// The start behind the licence check, with the session that it checked out: views, menus,
+    /// services, the library, then the main window until it closes.
+    /// </summary>
+    internal static void Run(ContentDownloader downloader, UpdateChecker updateChecker, ExtractionBase project)
+    {
         PrepareViews();
         PrepareMenus();
         PrepareServices();

@@ -164,6 +164,16 @@ internal sealed class ConnectionDefaults
     private static string defaultName = StringLookup.Get(-537266216);
     private static bool isConnected = false;
     private static bool useDefault = false;
+
+    /// <summary>
+    /// Takes the default connection when no connection string is set; true lets the main window open.
+    /// </summary>
+    internal static bool lyo()
+    {
+        useDefault = connectionString.Length == 0;
+        isConnected = true;
+        return isConnected;
+    }
 }
 
 internal sealed class StartIndex

@@ -49,6 +49,7 @@ namespace Stubs.PartLibrary
             SignIn = new SignInService(this, settings);
             Parts = new PartFolder(settings.PartsFolder);
             new PartLibraryApi(this, Parts);
+            new ProgramUpdates(this, settings);
         }
 
         public StubSettings Settings { get; }

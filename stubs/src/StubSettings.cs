@@ -17,6 +17,7 @@ namespace Stubs.PartLibrary
         public string Scopes { get; set; }
         public int TokenLifetimeSeconds { get; set; } = 3600;
         public Dictionary<string, string> Users { get; set; } = new Dictionary<string, string>();
+        public List<string> Releases { get; set; } = new List<string>();
 
         /// <summary>
         /// The address the server answers on; the sign-in authority and the API's BaseUrl alike.
