@@ -8,6 +8,7 @@ using Builder.Base.Logging;
 using Builder.Base.Utils;
 using Xunit;
 
+[Collection("windows and appsettings.json")]
 public class BuilderBaseTests
 {
     static Pair Box(int x1, int y1, int x2, int y2)

@@ -19,6 +19,7 @@ using Xunit;
 // 007 as the program joins it: ULApiService over ULConfigurator, which reads the appsettings.json
 // shipped next to the program (pointed here at the in-process stubs/ server) and signs in through
 // the program's own browser login, with stubs/browser.sh as the browser.
+[Collection("windows and appsettings.json")]
 public class LormeVikTests : IClassFixture<StubServerFixture>
 {
     readonly StubServerFixture stub;
