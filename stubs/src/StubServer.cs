@@ -56,6 +56,7 @@ namespace Stubs.PartLibrary
             new DataFeedExportApi(this, Library);
             new PartsUserApi(this, Library);
             new VlsApi(this, Library);
+            new ProgramUpdates(this, settings);
         }
 
         public StubSettings Settings { get; }

@@ -32,6 +32,7 @@ namespace Stubs.PartLibrary
             public int MaxDownloads { get; set; }
             public int MaxRequests { get; set; }
         }
+        public List<string> Releases { get; set; } = new List<string>();
 
         /// <summary>
         /// The address the server answers on; the sign-in authority and the API's BaseUrl alike.
