@@ -11,8 +11,6 @@ internal class ArcShape : ShapeBase2
         style = GeometryBase.ShapeKind.等倍拡大;
     }
 
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
-
     /// <summary>
     /// A width by height outline whose ends are rounded by half the smaller side, depth thick.
     /// </summary>

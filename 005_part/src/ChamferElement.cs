@@ -9,6 +9,4 @@ internal class ChamferElement : ShapeBase2
 		this.position = new Vector3D(0.0, 0.0, _pinPitch);
 		this.geometry = new ScaledPart(_diffPintype.ColorName(), this.position, _pad_width, _pad_height, _pad_length, 0.8, 0.01, true);
 	}
-
-	internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

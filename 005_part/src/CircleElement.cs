@@ -9,6 +9,4 @@ internal sealed class CircleElement : ShapeBase2
 		this.position = new Vector3D(0.0, 0.0, _pinPitch);
 		this.geometry = new ScaledPart(diffPintype.ColorName(), this.position, GoldPadWidth, GoldPadHeight, GoldLength, 0.9, 0.01, false);
 	}
-
-	internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

@@ -20,6 +20,4 @@ internal sealed class CompositePartItem : ShapeBase2
         // gives a negative thickness.
         connectionList.Add(new TriplePropertyElement(ColorPalette3.silver.GetName(), new Vector3D(0, 0, elevation + offset), width - offset, length - offset, height - offset));
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

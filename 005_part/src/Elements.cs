@@ -26,8 +26,6 @@ internal partial class SectionElement : ShapeBase2
         BuildShape();
     }
 
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
-
     private double Depth;
 
     /// <summary>
@@ -118,8 +116,6 @@ internal partial class ListedElement : ShapeBase2
         points = new List<Vector3D>();
         values = new List<double>();
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 
     /// <summary>
     /// A 角形 shape is a plain rectangle; any other kind is a scaled part, as in PillarShape.

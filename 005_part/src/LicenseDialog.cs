@@ -558,8 +558,6 @@ internal sealed class PillarShape : ShapeBase2
         this.topMargin = topMargin;
         this.sideMargin = sideMargin;
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 internal sealed class SegmentHelper
 {
@@ -661,8 +659,6 @@ internal class ArchShape : ShapeBase2
         // The bottom is the depth measured up from the elevation.
         bottomY = depth + elevation;
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 
     /// <summary>
     /// An arch: heightRatio of the height, its top rounded by half the width, depth thick.

@@ -40,6 +40,4 @@ internal sealed class OffsetPart : ShapeBase2
         this.elevation = baseZ;
         this.spacing = pinPitch;
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

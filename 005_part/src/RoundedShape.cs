@@ -36,6 +36,4 @@ internal sealed class RoundedShape : ShapeBase2
 
         this.elevation = elevation;
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

@@ -29,7 +29,7 @@ internal abstract partial class ShapeBase2
 	/// <summary>
 	/// Each subclass draws one element at (x, y); index is the element's position in the sequence.
 	/// </summary>
-	internal abstract void DrawElement(string name, double x, double y, int index, ShapeBase shape);
+	internal virtual void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 
 	/// <summary>
 	/// Default tolerance of 0.05 for this shape. Subclasses may change it.

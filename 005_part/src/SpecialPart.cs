@@ -17,6 +17,4 @@ internal sealed class SpecialPart : ShapeBase2
         this.baseHeight = height;
         this.style = GeometryBase.ShapeKind.Default;
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }

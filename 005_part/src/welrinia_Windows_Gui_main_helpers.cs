@@ -420,8 +420,6 @@ internal class FrameShape : ShapeBase2
         outerHeight = length;
         style = GeometryBase.ShapeKind.Frame;
     }
-
-    internal override void DrawElement(string name, double x, double y, int index, ShapeBase shape) => records.Add(new SolidPathElement(name, new Vector3D(x, y, position.bto()), shape, size));
 }
 
 internal sealed class ArcHelper
