@@ -46,7 +46,6 @@ internal sealed class CurvedSegment : GeometryBase
     internal override double GetWidth() => startY;
     internal override double GetHeight() => endX;
     internal override Vector3D[] GetVertices() => Corners(startY, endX);
-    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 
     /// <summary>
     /// Puts the two control points at the lower and upper ratios of the span; reduceOverlap keeps

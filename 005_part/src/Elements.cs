@@ -144,7 +144,6 @@ internal sealed class TriplePropertyElement : GeometryBase
     internal override double GetWidth() => valueA;
     internal override double GetHeight() => valueB;
     internal override Vector3D[] GetVertices() => Corners(valueA, valueB);
-    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }
 
 internal sealed class ReferencedElement : PageExporter

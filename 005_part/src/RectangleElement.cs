@@ -37,5 +37,4 @@ internal sealed class RectangleElement : GeometryBase
 	internal override double GetWidth() => gateInterval;
 	internal override double GetHeight() => portInterval;
 	internal override Vector3D[] GetVertices() => Corners(gateInterval, portInterval);
-	internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }

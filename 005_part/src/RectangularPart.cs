@@ -15,5 +15,4 @@ internal sealed class RectangularPart : GeometryBase
     internal override double GetWidth() => width;
     internal override double GetHeight() => length;
     internal override Vector3D[] GetVertices() => Corners(width, length);
-    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 }

@@ -46,7 +46,6 @@ internal sealed partial class ScaledPart : GeometryBase
     internal override double GetWidth() => Length;
     internal override double GetHeight() => Depth;
     internal override Vector3D[] GetVertices() => Corners(Length, Depth);
-    internal override double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 
     /// <summary>
     /// The top face is Factor of the base; the margins are what is left on each side, and with the

@@ -250,7 +250,7 @@ internal abstract partial class GeometryBase : PageExporter
     internal abstract double GetWidth();
     internal abstract double GetHeight();
     internal abstract Vector3D[] GetVertices();
-    internal abstract double GetDensity();
+    internal virtual double GetDensity() => GetArea() / (GetWidth() * GetHeight());
 
     internal enum ShapeKind
     {
