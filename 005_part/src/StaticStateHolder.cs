@@ -19,10 +19,9 @@ internal static partial class StaticStateHolder
         {
             SetValue(0L);
         }
-    
 
         private void SetValue(long value) => counter = (int)value;
-}
+    }
 
     /// <summary>
     /// Holds no state.

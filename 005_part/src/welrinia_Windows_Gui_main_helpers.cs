@@ -1024,7 +1024,6 @@ internal sealed partial class ColorPalette3
             SetGreen(green);
             SetBlue(blue);
         }
-    
 
         internal string GetName() => name;
 
@@ -1035,7 +1034,7 @@ internal sealed partial class ColorPalette3
         private void SetGreen(byte value) => green = value;
 
         private void SetBlue(byte value) => blue = value;
-}
+    }
 
     internal string ColorName() => color.GetName();
 }
