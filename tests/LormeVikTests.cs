@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using AD.Package.Utility.Microservice;
 using Builder.Base.db;
@@ -29,12 +27,7 @@ public class LormeVikTests : IClassFixture<StubServerFixture>
     {
         this.stub = stub;
         if (stub.Settings.CallbackUrl.Contains(":5081/"))
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            stub.Settings.CallbackUrl = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/signin-callback";
-            probe.Stop();
-        }
+            stub.Settings.CallbackUrl = $"http://127.0.0.1:{StubServerFixture.FreePort()}/signin-callback";
         var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appsettings.json");
         var settings = JObject.Parse(File.ReadAllText(file));
         settings["ULApiSettings"]["BaseUrl"] = settings["ULApiSettings"]["BaseSsoUrl"] = stub.Settings.BaseUrl;
