@@ -62,7 +62,7 @@ namespace Stubs.PartLibrary
 
         private Reply PartDetails(HttpListenerRequest request)
         {
-            var part = FindPart(request.QueryString["uid"]);
+            var part = m_Server.Library.Find(request.QueryString["uid"]);
             if (part == null)
             {
                 return Reply.Error(404, "NotFoundError", "No part with uid " + request.QueryString["uid"]);
@@ -109,7 +109,7 @@ namespace Stubs.PartLibrary
 
         private Reply DownloadBxl(HttpListenerRequest request)
         {
-            var part = FindPart(request.QueryString["part_uuid"]);
+            var part = m_Server.Library.Find(request.QueryString["part_uuid"]);
             return part == null
                 ? Reply.Error(404, "NotFoundError", "No part with uid " + request.QueryString["part_uuid"])
                 : Download(request, part, System.IO.File.ReadAllBytes(part.FilePath));
@@ -120,7 +120,5 @@ namespace Stubs.PartLibrary
             m_Server.Library.Record(m_Server.User(request), part);
             return Reply.File(file);
         }
-
-        private StubPart FindPart(string uid) => Guid.TryParse(uid, out var guid) ? m_Parts.Find(guid) : null;
     }
 }
