@@ -5,6 +5,8 @@
 // download: counted and saved for the user). Errors come as {"error_id","error_message"}, 404
 // where nothing is found.
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Net;
 using PELVARA.Core.Models;
@@ -51,6 +53,15 @@ namespace Stubs.PartLibrary
                 .Where(p => text.Length == 0 || p.Mpn.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0 ||
                             p.Manufacturer.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
                 .OrderBy(p => p.Mpn, StringComparer.OrdinalIgnoreCase).ToList();
+            return Page(query, hits);
+        }
+
+        /// <summary>
+        /// A search reply: the number of hits and those from start, at most limit of them (all when
+        /// no limit is sent).
+        /// </summary>
+        internal static Reply Page(NameValueCollection query, List<StubPart> hits)
+        {
             var start = int.TryParse(query["start"], out var s) ? Math.Max(s, 0) : 0;
             var limit = int.TryParse(query["limit"], out var l) ? Math.Max(l, 0) : hits.Count;
             return Reply.Json(new

@@ -75,9 +75,7 @@ namespace Stubs.PartLibrary
             var hits = m_Library.Parts.Parts
                 .Where(p => exact ? p.Mpn.Equals(text, StringComparison.OrdinalIgnoreCase) : p.Mpn.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
                 .OrderBy(p => p.Mpn, StringComparer.OrdinalIgnoreCase).ToList();
-            var start = int.TryParse(query["start"], out var s) ? Math.Max(s, 0) : 0;
-            var limit = int.TryParse(query["limit"], out var l) ? Math.Max(l, 0) : hits.Count;
-            return Reply.Json(new { hits = hits.Count, results = hits.Skip(start).Take(limit).Select(LibraryState.Describe) });
+            return PartLibraryApi.Page(query, hits);
         }
 
         private Reply PreviewSymbol(HttpListenerRequest request)
