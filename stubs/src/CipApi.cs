@@ -4,7 +4,7 @@
 // must have and the distributors to list, paged), part details (parametric data, previews and
 // distributor data as asked), part status, download (the part in an export format, counted as a
 // download), whether part requests are allowed (a subscription allows requests), part requests
-// (kept in memory, once each), enterprise search (exact, part number and partial matches) and
+// (of a manufacturer it has), enterprise search (exact, part number and partial matches) and
 // enterprise export (the part's symbols, footprint and 3D model as XML).
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,6 @@ namespace Stubs.PartLibrary
         private const string Root = PartLibraryApi.Root;
         private readonly StubServer m_Server;
         private readonly LibraryState m_Library;
-        private readonly HashSet<string> m_PartRequests = new HashSet<string>();
 
         public CipApi(StubServer server, LibraryState library)
         {
@@ -151,12 +150,6 @@ namespace Stubs.PartLibrary
             if (manufacturer == null || string.IsNullOrWhiteSpace((string)body["mpn"]))
             {
                 return Reply.Error(404, "NotFoundError", $"No manufacturer {body?["mfr"]} takes part requests");
-            }
-
-            // asking again for the same part is no new request
-            lock (m_PartRequests)
-            {
-                m_PartRequests.Add(m_Server.User(request) + "\n" + manufacturer + "\n" + ((string)body["mpn"]).Trim().ToUpperInvariant());
             }
 
             return Reply.Json(new { });
