@@ -32,38 +32,18 @@ namespace PELVARA.Api.Client.Models.CIP
     }
 
     /// <summary>
-    /// One part of a CIP keyword search, with the distributors that carry it.
+    /// One part of a CIP keyword search: a search hit, with the distributors that carry it.
     /// </summary>
     [JsonObject]
-    public class CIPKeywordSearchResult
+    public class CIPKeywordSearchResult : SearchResult
     {
-        [JsonProperty("uid")]
-        public Guid UniqueId { get; }
-
-        [JsonProperty("manufacturer")]
-        public string ManufacturerName { get; }
-
-        [JsonProperty("mpn")]
-        public string ManufacturerPartNumber { get; }
-
-        [JsonProperty("symbol_available")]
-        public bool HasSymbol { get; set; }
-
-        [JsonProperty("footprint_available")]
-        public bool HasFootprint { get; set; }
-
-        [JsonProperty("threed_available")]
-        public bool Has3D { get; set; }
-
         [JsonProperty("distributor_part_numbers")]
         public IEnumerable<DistributorPartDetail> DistributorPartDetails { get; set; }
 
         [JsonConstructor]
         public CIPKeywordSearchResult(Guid uniqueId, string manufacturerName, string manufacturerPartNumber)
+            : base(uniqueId, manufacturerName, manufacturerPartNumber)
         {
-            UniqueId = uniqueId;
-            ManufacturerName = manufacturerName;
-            ManufacturerPartNumber = manufacturerPartNumber;
         }
     }
 }
