@@ -15,12 +15,6 @@ public class PasswordHeaderAuthenticationContent
     public string UserName { get; set; }
     public string Password { get; set; }
 
-    public static string EncryptContent(string userName, string password)
-    {
-        var json = JsonConvert.SerializeObject(new PasswordHeaderAuthenticationContent { UserName = userName, Password = password });
-        return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(json), null, DataProtectionScope.CurrentUser));
-    }
-
     public static PasswordHeaderAuthenticationContent DecryptContent(string content)
     {
         var json = ProtectedData.Unprotect(Convert.FromBase64String(content), null, DataProtectionScope.CurrentUser);
