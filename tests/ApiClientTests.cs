@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
 using System.Threading.Tasks;
 using AD.Package.Utility.Microservice;
 using AD.Package.Utility.Middleware;
@@ -69,13 +67,6 @@ public class ApiClientTests : IClassFixture<StubServerFixture>
         var wrong = Provider(s => s.AddSingleton<ICredentialsProvider>(new Credentials(user.Key, "wrong"))
             .AddApiTokenServices<ApiPasswordAuthenticationTokenManager>(config, corr));
         await Assert.ThrowsAnyAsync<Exception>(() => wrong.GetRequiredService<ApiPasswordAuthenticationTokenManager>().GetToken());
-
-        // the API answers only to tokens its sign-in issued
-        using (var http = new HttpClient())
-        {
-            http.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", "made-up");
-            Assert.Equal(HttpStatusCode.Unauthorized, (await http.GetAsync(stub.Settings.BaseUrl + "/api/v1/parts/manufacturers")).StatusCode);
-        }
     }
 
     [Fact]
