@@ -2,7 +2,9 @@
 // the OpenID discovery document, an empty key set, an authorize endpoint that signs the stand-in
 // user in at once and redirects to the client's callback with a code and the state, and a token
 // endpoint for the authorization_code (with PKCE), refresh_token, client_credentials and password
-// grants. Tokens are random strings kept in memory for the one configured client.
+// grants, for the one configured client. Codes and refresh tokens are random strings kept in
+// memory; an access token carries its user and expiry, signed with the client secret, so one that
+// a client saved still holds after the server restarts.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -26,7 +28,6 @@ namespace Stubs.PartLibrary
 
         private readonly StubSettings m_Settings;
         private readonly ConcurrentDictionary<string, Grant> m_Codes = new ConcurrentDictionary<string, Grant>();
-        private readonly ConcurrentDictionary<string, Grant> m_AccessTokens = new ConcurrentDictionary<string, Grant>();
         private readonly ConcurrentDictionary<string, Grant> m_RefreshTokens = new ConcurrentDictionary<string, Grant>();
 
         public SignInService(StubServer server, StubSettings settings)
@@ -38,14 +39,30 @@ namespace Stubs.PartLibrary
             server.Map("POST", "/connect/token", Token, false);
         }
 
-        public bool IsIssuedAccessToken(string token) =>
-            token != null && m_AccessTokens.TryGetValue(token, out var grant) && grant.ExpiresAt > DateTime.UtcNow;
+        public bool IsIssuedAccessToken(string token) => SubjectOf(token) != null;
 
         /// <summary>
-        /// The user (or client) that an issued access token was given to; null for any other token.
+        /// The user (or client) that an unexpired access token was given to; null for any other token.
         /// </summary>
-        public string SubjectOf(string token) =>
-            IsIssuedAccessToken(token) ? m_AccessTokens[token].Subject : null;
+        public string SubjectOf(string token)
+        {
+            var dot = token?.IndexOf('.') ?? -1;
+            if (dot < 0 || Sign(token.Substring(0, dot)) != token.Substring(dot + 1))
+            {
+                return null;
+            }
+
+            var payload = Encoding.UTF8.GetString(Convert.FromBase64String(token.Substring(0, dot))).Split('\n');
+            return new DateTime(long.Parse(payload[1]), DateTimeKind.Utc) > DateTime.UtcNow ? payload[0] : null;
+        }
+
+        private string Sign(string payload)
+        {
+            using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(m_Settings.ClientSecret)))
+            {
+                return Base64Url(hmac.ComputeHash(Encoding.UTF8.GetBytes(payload)));
+            }
+        }
 
         private Reply Discovery()
         {
@@ -147,8 +164,8 @@ namespace Stubs.PartLibrary
         private Reply Issue(string subject, string scope, bool withRefreshToken)
         {
             var lifetime = m_Settings.TokenLifetimeSeconds;
-            var accessToken = NewToken();
-            m_AccessTokens[accessToken] = new Grant { Subject = subject, Scope = scope, ExpiresAt = DateTime.UtcNow.AddSeconds(lifetime) };
+            var payload = Convert.ToBase64String(Encoding.UTF8.GetBytes(subject + "\n" + DateTime.UtcNow.AddSeconds(lifetime).Ticks));
+            var accessToken = payload + "." + Sign(payload);
             string refreshToken = null;
             if (withRefreshToken)
             {
