@@ -38,6 +38,8 @@ internal sealed partial class ProgressForm : System.Windows.Forms.Form
     private void cnc()
     {
         Label1 = new Label();
+        Label1.AutoSize = true;
         Controls.Add(Label1);
+        AutoSize = true;
     }
 }
