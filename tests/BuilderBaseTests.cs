@@ -199,6 +199,12 @@ public class BuilderBaseTests
         Assert.Equal(("0,0", "0,180", "-10,-10,10,10", "-10,0,10,10"),
             ($"{center.x},{center.y}", $"{angles.x},{angles.y}", Str(circle), Str(span)));
         Assert.False(arc.calculateArc(Pt(0, 0), Pt(1, 1), Pt(2, 2), center, angles, circle, span));
+        arc.calculateArc(Pt(20, 0), Pt(10, 10), Pt(0, 0), center, angles, circle, span);
+        Assert.Equal("10,0", $"{center.x},{center.y}");
+        arc.calculateArc(Pt(0, 0), Pt(3, 0), Pt(0, 3), center, angles, circle, span);
+        Assert.Equal("-1,-1,4,4", Str(circle));
+        arc.calculateArc(Pt(0, 0), Pt(-3, 0), Pt(0, -3), center, angles, circle, span);
+        Assert.Equal("-4,-4,1,1", Str(circle));
 
         var quarter = new dbArc { bBox = Box(-10, -10, 10, 10), startAngle = 0, stopAngle = 90 };
         int ax = 0, ay = 0, bx = 0, by = 0, cx = 0, cy = 0;
@@ -219,6 +225,37 @@ public class BuilderBaseTests
         Assert.True(Mathematic.doPathsCross(0, 0, 10, 10, 0, 10, 10, 0, ref x, ref y));
         Assert.Equal((5, 5), (Math.Round(x, 6), Math.Round(y, 6)));
         Assert.False(Mathematic.doPathsCross(0, 0, 4, 4, 0, 10, 10, 0));
+        // vertical segments, first or second
+        Assert.False(Mathematic.doPathsCross(0, 0, 0, 10, -5, 100, 5, 100));
+        Assert.True(Mathematic.doPathsCross(0, 0, 10, 10, 5, 0, 5, 10));
+        Assert.True(Mathematic.doPathsCross(0, 0, 10, 10, 5, 0, 5, 10, ref x, ref y));
+        Assert.Equal((5, 5), (Math.Round(x, 6), Math.Round(y, 6)));
+        Assert.True(Mathematic.doPathsCross(0, 0, 0, 10, -5, 5, 5, 5, ref x, ref y));
+        Assert.Equal((0, 5), (Math.Round(x, 6), Math.Round(y, 6)));
+    }
+
+    // A point within delta of a side, horizontal or vertical, lies on it.
+    [Fact]
+    public void PointNearPolygonSideMatchesWithinDelta()
+    {
+        var square = Path(new System.Collections.ArrayList(), 0, 0, 100, 0, 100, 100, 0, 100, 0, 0);
+        var poly = new dbPolygon();
+        foreach (var q in square.lPoints) poly.lPoints.Add(q);
+        int sx = 0, sy = 0;
+        Assert.True(Extract.isPointBetweenPolygon(50, 1, poly, 5));
+        Assert.True(Extract.isPointBetweenPath(50, 98, square, 5));
+        Assert.True(Extract.isPointBetweenPolygonLine(50, 1, poly, 5, ref sx, ref sy));
+        Assert.Equal((50, 0), (sx, sy));
+    }
+
+    [Fact]
+    public void PinOriginBoxLeavesOutPinsOfType15Cells()
+    {
+        var view = new dbView();
+        Pin(view, "1", "A", 1000, 1000).pCell = new dbView { viewType = 15 };
+        Pin(view, "2", "B", 0, 0);
+        Pin(view, "3", "C", 100, 0);
+        Assert.Equal("0,0,100,0", Str(Util.rtnBoundingBoxPinsOrigin(view)));
     }
 
     // Points on the +y axis turn like any other point.

@@ -1159,9 +1159,8 @@ namespace Builder.Base.Utils
           }
         }
 
-        // Horizontal segments only match when y equals the segment's y exactly, so the delta
-        // widening below never rejects anything.
-        if (y1 == y2 && y == y1)
+        // Horizontal segments likewise accept y within delta.
+        if (y1 == y2)
         {
           y1 = y1 - delta;
           y2 = y2 + delta;
@@ -1232,7 +1231,7 @@ namespace Builder.Base.Utils
           }
         }
 
-        if (y1 == y2 && y == y1)
+        if (y1 == y2)
         {
           y1 = y1 - delta;
           y2 = y2 + delta;
@@ -1423,7 +1422,7 @@ namespace Builder.Base.Utils
           }
         }
 
-        if (y1 == y2 && y == y1)
+        if (y1 == y2)
         {
           // save the y
           int tempy = y1;

@@ -448,7 +448,7 @@ namespace Builder.Base.Utils
 
         /// <summary>
         /// Tests whether segment (x1,y1)-(x2,y2) meets (u1,v1)-(u2,v2). If the first segment is
-        /// vertical, only the x span of the second is checked and its y range is ignored.
+        /// vertical, the second must span its x and meet it within its y range.
         /// </summary>
         public static bool doPathsCross(double x1, double y1, double x2, double y2, double u1, double v1, double u2, double v2)
         {
@@ -456,11 +456,13 @@ namespace Builder.Base.Utils
             double lenx = x2 - x1;
             if (lenx == 0) /* vertical line */
             {
-                if ((u1 <= x1) && (u2 >= x1))
+                // The second segment's y at x1; NaN or infinite when it is vertical too.
+                double Yv = v1 + (v2 - v1) * (x1 - u1) / (u2 - u1);
+                if ((u1 <= x1) && (u2 >= x1) && (y1 - Yv) * (Yv - y2) >= 0)
                 {
                     return (true);
                 }
-                if ((u1 >= x1) && (u2 <= x1))
+                if ((u1 >= x1) && (u2 <= x1) && (y1 - Yv) * (Yv - y2) >= 0)
                 {
                     return (true);
                 }
@@ -480,6 +482,11 @@ namespace Builder.Base.Utils
             // Parallel lines make the divisor 0, which gives infinity or NaN. The range test then
             // fails, so the segments count as not crossing.
             double Xp = -(intercept - CrossLineIntercept) / (square_of_slope - CrossLineSlope);
+            // The tiny run leaves Xp just off a vertical second segment; it meets it at u1.
+            if (u2 == u1)
+            {
+                Xp = u1;
+            }
             double Yp = intercept + square_of_slope * Xp;
 
             // Each product is non-negative when the point lies between the two ends on that axis,
@@ -491,8 +498,9 @@ namespace Builder.Base.Utils
             return (false);
         }
         /// <summary>
-        /// Same test, but a vertical first segment is also handled by the tiny-run approximation.
-        /// The intersection is written out even when the result is false.
+        /// Same test, but a vertical first segment is also handled by the tiny-run slope, with the
+        /// meeting point taken on the vertical segment itself. The intersection is written out even
+        /// when the result is false.
         /// </summary>
         public static bool doPathsCross(double x1, double y1, double x2, double y2, double u1, double v1, double u2, double v2, ref double rtnx, ref double rtny)
         {
@@ -513,7 +521,15 @@ namespace Builder.Base.Utils
             double intercept = y1 - square_of_slope * x1;
             double CrossLineIntercept = v1 - CrossLineSlope * u1;
             double Xp = -(intercept - CrossLineIntercept) / (square_of_slope - CrossLineSlope);
-            double Yp = intercept + square_of_slope * Xp;
+            if (u2 == u1 && x2 != x1)
+            {
+                Xp = u1;
+            }
+            if (x2 == x1 && u2 != u1)
+            {
+                Xp = x1;
+            }
+            double Yp = x2 == x1 ? CrossLineIntercept + CrossLineSlope * Xp : intercept + square_of_slope * Xp;
 
             rtnx = Xp;
             rtny = Yp;

@@ -785,21 +785,16 @@ public class Util
     }
 
     /// <summary>
-    /// Bounds the pin origins. The first pin always seeds the box; the view-type filter applies
-    /// only from the second pin onward. An empty list returns a new Pair.
+    /// Bounds the pin origins, leaving out pins whose cell is a type-15 or type-16 view. The first
+    /// accepted pin seeds the box. With no accepted pin it returns a new Pair.
     /// </summary>
     public static Pair rtnBoundingBoxPinsOrigin(dbView pView)
     {
         var bx = new Pair();
-        if (pView.lPin.Count == 0) return bx;
-        var pPin = (dbPin)pView.lPin[0];
-        bx.xy1.x = pPin.origin.x;
-        bx.xy2.x = pPin.origin.x;
-        bx.xy1.y = pPin.origin.y;
-        bx.xy2.y = pPin.origin.y;
-        for (var i = 1; i < pView.lPin.Count; i++)
+        var seeded = false;
+        for (var i = 0; i < pView.lPin.Count; i++)
         {
-            pPin = (dbPin)pView.lPin[i];
+            var pPin = (dbPin)pView.lPin[i];
             var accept = true;
             if (pPin.pCell != null)
             {
@@ -810,6 +805,14 @@ public class Util
                     accept = false;
             }
 
+            if (accept && !seeded)
+            {
+                bx.xy1.x = pPin.origin.x;
+                bx.xy2.x = pPin.origin.x;
+                bx.xy1.y = pPin.origin.y;
+                bx.xy2.y = pPin.origin.y;
+                seeded = true;
+            }
             if (accept)
             {
                 if (pPin.origin.x < bx.xy1.x) bx.xy1.x = pPin.origin.x;

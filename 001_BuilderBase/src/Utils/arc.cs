@@ -220,8 +220,8 @@ namespace Builder.Base.Utils
             double m1 = 0;
             double m2 = 0;
 
-            // Working in hundredths keeps two decimals when the centre is cast to int; the boxes
-            // are divided by 100 at the end, but pCenter is left scaled.
+            // Working in hundredths keeps two decimals when the centre is cast to int; the centre
+            // and the boxes are divided by 100 at the end.
             L1.x = L1.x * 100;
             L1.y = L1.y * 100;
 
@@ -418,41 +418,69 @@ namespace Builder.Base.Utils
             pAngle.y = rangle1;
 
             int rem;
-            // Divides by 100 and rounds half up for non-negative values. For negative values the
-            // remainder is never 50 or more, so they are truncated toward zero instead.
+            // Divides by 100 and rounds half away from zero.
             rem = (pEllipseBB.xy1.x % 100);
             pEllipseBB.xy1.x = (int)(pEllipseBB.xy1.x / 100);
             if (rem >= 50)
                 pEllipseBB.xy1.x = (int)(pEllipseBB.xy1.x + 1);
+            if (rem <= -50)
+                pEllipseBB.xy1.x = (int)(pEllipseBB.xy1.x - 1);
             rem = (pEllipseBB.xy1.y % 100);
             pEllipseBB.xy1.y = (int)(pEllipseBB.xy1.y / 100);
             if (rem >= 50)
                 pEllipseBB.xy1.y = (int)(pEllipseBB.xy1.y + 1);
+            if (rem <= -50)
+                pEllipseBB.xy1.y = (int)(pEllipseBB.xy1.y - 1);
             rem = (pEllipseBB.xy2.x % 100);
             pEllipseBB.xy2.x = (int)(pEllipseBB.xy2.x / 100);
             if (rem >= 50)
                 pEllipseBB.xy2.x = (int)(pEllipseBB.xy2.x + 1);
+            if (rem <= -50)
+                pEllipseBB.xy2.x = (int)(pEllipseBB.xy2.x - 1);
             rem = (pEllipseBB.xy2.y % 100);
             pEllipseBB.xy2.y = (int)(pEllipseBB.xy2.y / 100);
             if (rem >= 50)
                 pEllipseBB.xy2.y = (int)(pEllipseBB.xy2.y + 1);
+            if (rem <= -50)
+                pEllipseBB.xy2.y = (int)(pEllipseBB.xy2.y - 1);
 
             rem = (pArcBB.xy1.x % 100);
             pArcBB.xy1.x = (int)(pArcBB.xy1.x / 100);
             if (rem >= 50)
                 pArcBB.xy1.x = (int)(pArcBB.xy1.x + 1);
+            if (rem <= -50)
+                pArcBB.xy1.x = (int)(pArcBB.xy1.x - 1);
             rem = (pArcBB.xy1.y % 100);
             pArcBB.xy1.y = (int)(pArcBB.xy1.y / 100);
             if (rem >= 50)
                 pArcBB.xy1.y = (int)(pArcBB.xy1.y + 1);
+            if (rem <= -50)
+                pArcBB.xy1.y = (int)(pArcBB.xy1.y - 1);
             rem = (pArcBB.xy2.x % 100);
             pArcBB.xy2.x = (int)(pArcBB.xy2.x / 100);
             if (rem >= 50)
                 pArcBB.xy2.x = (int)(pArcBB.xy2.x + 1);
+            if (rem <= -50)
+                pArcBB.xy2.x = (int)(pArcBB.xy2.x - 1);
             rem = (pArcBB.xy2.y % 100);
             pArcBB.xy2.y = (int)(pArcBB.xy2.y / 100);
             if (rem >= 50)
                 pArcBB.xy2.y = (int)(pArcBB.xy2.y + 1);
+            if (rem <= -50)
+                pArcBB.xy2.y = (int)(pArcBB.xy2.y - 1);
+
+            rem = (pCenter.x % 100);
+            pCenter.x = (int)(pCenter.x / 100);
+            if (rem >= 50)
+                pCenter.x = (int)(pCenter.x + 1);
+            if (rem <= -50)
+                pCenter.x = (int)(pCenter.x - 1);
+            rem = (pCenter.y % 100);
+            pCenter.y = (int)(pCenter.y / 100);
+            if (rem >= 50)
+                pCenter.y = (int)(pCenter.y + 1);
+            if (rem <= -50)
+                pCenter.y = (int)(pCenter.y - 1);
 
             return (true);
         }
