@@ -8,6 +8,7 @@ using PELVARA.Core.IO.Scanner;
 using PELVARA.Core.IO.XLR;
 using PELVARA.Core.Models;
 using PELVARA.Core.Models.Enums;
+using PELVARA.Core.Models.Shapes;
 using Xunit;
 
 public class PelvaraCoreTests
@@ -108,13 +109,40 @@ AttachedFiles : 0
     public void XlrNumbersIgnoreCurrentCulture()
     {
         var culture = CultureInfo.CurrentCulture;
-        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
         try
         {
             var shape = Read(Xlr).PadStacks["P1"].PadShapes.Single();
             Assert.Equal(new[] { 0.5f, 1.25f }, new[] { shape.Width, shape.Height });
+            var poly = (Polygon)Read("Symbol \"S\"\n Data : 1\n  Poly (Layer TOP) (Width 1) (1.5, 2) (3, 4)\n EndData\nEndSymbol\n").Symbols["S"].ShapeObjects.Single();
+            Assert.Equal("1.5,2 3,4", string.Join(" ", poly.Points.Select(p => FormattableString.Invariant($"{p.X},{p.Y}"))));
         }
         finally { CultureInfo.CurrentCulture = culture; }
+    }
+
+    [Fact]
+    public void XlrRelatedFilesAreWrittenAndReadBackEach()
+    {
+        var lib = Read(Xlr);
+        foreach (var name in new[] { "a.pdf", "b.pdf" })
+            lib.Components["COMP1"].RelatedFiles.Add(new RelatedFile { FileName = name, FileType = "Datasheet" });
+        var files = Read(Write(lib)).Components["COMP1"].RelatedFiles;
+        Assert.Equal("a.pdf Datasheet, b.pdf Datasheet", string.Join(", ", files.Select(f => f.FileName + " " + f.FileType)));
+    }
+
+    // A file scanned from disk is read to its last line.
+    [Fact]
+    public void XlrFileIsReadToItsLastLine()
+    {
+        var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlr");
+        File.WriteAllText(path, "TextStyles : 2\r\n    TextStyle \"A\" (FontHeight 50)\r\n    TextStyle \"B\" (FontHeight 60)\r\n");
+        try
+        {
+            var lib = new Library();
+            using (var scanner = BaseScanner.Create(path)) new XLRReader(scanner, lib).Read();
+            Assert.Equal(new[] { 50.0, 60.0 }, new[] { "A", "B" }.Select(n => lib.TextStyles[n].FontHeight));
+        }
+        finally { File.Delete(path); }
     }
 
     [Theory]

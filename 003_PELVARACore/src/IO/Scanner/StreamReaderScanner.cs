@@ -41,8 +41,6 @@ namespace PELVARA.Core.IO.Scanner
 
         public override char PeekChar()
         {
-            // EndOfStream turns true once the last line is buffered, so the final line's
-            // characters count as end of file too.
             if (EndOfFile())
             {
                 throw new Exception("End of file error");
@@ -74,7 +72,9 @@ namespace PELVARA.Core.IO.Scanner
                 throw new Exception("Unexpected blank reader");
             }
 
-            return m_StreamReader.EndOfStream;
+            // EndOfStream turns true once the last line is buffered; the file ends when that line
+            // is used up too.
+            return m_StreamReader.EndOfStream && m_LinePos == (m_CurrentLine?.Length ?? 0);
         }
 
         public override bool EndOfLine()
@@ -83,8 +83,6 @@ namespace PELVARA.Core.IO.Scanner
             {
                 throw new Exception("Unexpected blank line");
             }
-            // Being at end of the stream counts as end of line even when characters are left in
-            // the buffered line.
             return m_LinePos == m_CurrentLine.Length || EndOfFile();
         }
 

@@ -913,9 +913,9 @@ namespace PELVARA.Core.IO.XLR
                         component.AlternateComponentLogic.ReadFrom(this);
                         break;
                     case XLRType.RelatedFiles:
-                        // A related file is read only when the count is positive. Even when the
-                        // count is greater than one, only one RelatedFile is read here.
-                        if (Scanner().NextInt(':') > 0)
+                        // One RelatedFile line is read per counted file.
+                        var relatedFiles = Scanner().NextInt(':');
+                        for (var i = 0; i < relatedFiles; i++)
                         {
                             component.RelatedFiles.Add(new RelatedFile(this));
                         }

@@ -1108,7 +1108,7 @@ namespace PELVARA.Core.IO.XLR
 		}
 
 		/// <summary>
-		/// Writes only the keyed file fields, with no leading keyword and no line ending. FileName
+		/// Writes only the keyed file fields, with no leading keyword, and ends the line. FileName
 		/// is always written, even when it is empty.
 		/// </summary>
 		public override void Write(RelatedFile relatedFile)
@@ -1124,6 +1124,8 @@ namespace PELVARA.Core.IO.XLR
 			{
 				Output.Append(string.Format(" ({0} \"{1}\")", "Path", relatedFile.FilePath));
 			}
+
+			Output.AppendLine();
 		}
 		#endregion
 	}

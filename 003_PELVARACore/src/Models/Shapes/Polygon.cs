@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using PELVARA.Core.IO;
 
 namespace PELVARA.Core.Models.Shapes
@@ -96,9 +97,8 @@ namespace PELVARA.Core.Models.Shapes
                 case "PROPERTY":
                     return PolygonProperty.Property;
                 default: // If there are numbers we mean its a point
-                    // Parsing uses the current culture, so decimal-separator handling depends on
-                    // it.
-                    if (double.TryParse(typeString, out double _))
+                    // Parsed invariantly, as the reader parses the point itself.
+                    if (double.TryParse(typeString, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double _))
                         return PolygonProperty.Point;
                     break;
             }
