@@ -106,6 +106,15 @@ public class LormeVikTests : IClassFixture<StubServerFixture>
             var symbol = lib.Symbols.Values.Single();
             Assert.Equal("SYM1", symbol.Name);
             Assert.Equal("B 300", symbol.Pins.Single().Name.Name + " " + symbol.Pins.Single().PinLength);
+
+            // pin numbers that are not numbers go back as they stand
+            part = await Import(api, "GRID2");
+            view = (dbView)((dbView)((dbView)part.GetDBPart().lView[0]).lView[0]);
+            view.lPin.Cast<dbPin>().Single(p => p.pinNumber == "B2").pinName = "Z";
+            Assert.True(await new ULPartExporter(api, dir, part).exportPart());
+            lib = Library.ReadFromBXL(File.ReadAllBytes(Path.Combine(dir, "GRID2.bxl")));
+            Assert.Equal("A1 B2", string.Join(" ", lib.Symbols.Values.Single().Pins.Select(p => p.Designator.Name)));
+            Assert.Equal("A1 X, B2 Z", string.Join(", ", lib.Components["GRID2"].ComponentPins.Select(p => p.Number + " " + p.Name)));
         }
         finally { Directory.Delete(dir, true); }
     }

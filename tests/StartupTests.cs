@@ -146,7 +146,7 @@ public class StartupTests : IClassFixture<StubServerFixture>, IDisposable
         Control Find(string text) => ui.On(import, () => import.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Append(c)).FirstOrDefault(c => c.Text.StartsWith(text)));
         ui.Until(() => Find("2 manufacturers"));
         ui.On(import, () => { ((Button)Find("Search")).PerformClick(); return 0; });
-        ui.Until(() => Find("3 parts found"));
+        ui.Until(() => Find("4 parts found"));
         ui.On(import, () =>
         {
             var grid = import.Controls.OfType<DataGridView>().Single();

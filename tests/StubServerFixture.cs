@@ -12,7 +12,7 @@ using Stubs.PartLibrary;
 using Xunit;
 
 // Starts the stubs/ server in-process on a free 127.0.0.1 port over a folder of parts that it
-// writes itself: three .bxl files (XLR text through 003's BXLWriter) under two manufacturers.
+// writes itself: four .bxl files (XLR text through 003's BXLWriter) under two manufacturers.
 public sealed class StubServerFixture : IDisposable
 {
     const string Xlr = @"Symbols : 1
@@ -36,6 +36,31 @@ Components : 1
 AttachedFiles : 0
   ";
 
+    // A part whose pins are numbered A1 and B2, as on a grid package.
+    const string GridXlr = @"Symbols : 1
+    Symbol ""SYM2""
+        Data : 2
+            Pin (PinNum 1) (Origin 0, 0) (PinLength 300) (Rotate 180)
+                PinDes ""A1"" (1, 1) (Justify CENTER)
+                PinName ""X"" (2, 2) (Justify CENTER)
+            Pin (PinNum 2) (Origin 0, 100) (PinLength 300) (Rotate 180)
+                PinDes ""B2"" (1, 101) (Justify CENTER)
+                PinName ""Y"" (2, 102) (Justify CENTER)
+        EndData
+    EndSymbol
+Components : 1
+    Component ""GRID2""
+        CompPins : 2
+            CompPin A1 ""X"" (PartNum 1) (SymPinNum 1) (PinType Input)
+            CompPin B2 ""Y"" (PartNum 1) (SymPinNum 2) (PinType Input)
+        EndCompPins
+        AttachedSymbols : 1
+            AttachedSymbol (PartNum 1) (AltType Normal) (SymbolName ""SYM2"")
+        EndAttachedSymbols
+    EndComponent
+AttachedFiles : 0
+  ";
+
     readonly string folder = Path.Combine(Path.GetTempPath(), "stubparts-" + Guid.NewGuid().ToString("N"));
     public StubServer Server { get; }
     public StubSettings Settings { get; }
@@ -49,6 +74,7 @@ AttachedFiles : 0
             File.WriteAllBytes(file, new BXLWriter().Write(new StringBuilder(string.Format(Xlr, Path.GetFileName(part)))));
         }
 
+        File.WriteAllBytes(Path.Combine(folder, "Beta", "GRID2.bxl"), new BXLWriter().Write(new StringBuilder(GridXlr)));
         Settings = StubSettings.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "stubsettings.json"));
         Settings.PartsFolder = folder;
         Settings.Port = FreePort();

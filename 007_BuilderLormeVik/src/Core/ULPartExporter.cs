@@ -192,12 +192,8 @@ namespace Builder.LormeVik.Core
                     }
                 }
 
-                // Only numeric pin numbers are written as designators; a pin number like "P3"
-                // leaves the designator name unset.
-                if(int.TryParse(pPin.pinNumber, out int pinNumber))
-                {
-                    pin.Designator.Name = pinNumber.ToString();
-                }
+                // The pin number is written back as the designator as it stands, "P3" included.
+                pin.Designator.Name = pPin.pinNumber;
 
                 pin.PinNumber = pPin.sequence;
                 pin.OriginPoint = getOrigin(pPin);
