@@ -185,6 +185,11 @@ public class ApiGroupsTests : IClassFixture<StubServerFixture>
 
         Assert.True((await api.VLS_DeleteRequest(id)).Success);
         Assert.False(((DataFoundResponse<VLSDetailsResponse>)await api.VLS_GetRequest(id)).HasData);
+        foreach (var gone in new[] { await api.VLS_UpdateRequest(new VLSUpdateRequest(id, "Acme", "RES11", true, true, true, "Low")), await api.VLS_AddComment(new VLSCommentRequest(id, "late")) })
+        {
+            Assert.IsType<NotFoundApiException>(gone.Exception);
+            Assert.False(gone.Success);
+        }
     }
 
     [Fact]

@@ -998,9 +998,8 @@ namespace PELVARA.Api.Client
 				var stream = await response.Content.ReadAsStreamAsync();
 				if (!response.IsSuccessStatusCode)
 				{
-					// A 404 during the update becomes an empty DataFoundResponse that carries no
-					// exception, so the caller cannot tell it from a success by the error alone.
-					return HandleDataFoundFailure<string>(response.StatusCode, stream);
+					// As in VLS_DeleteRequest, a 404 is reported as a NotFoundApiException.
+					return HandleDataFailure<BaseResponse>(response.StatusCode, stream);
 				}
 
 				return new BaseResponse();
@@ -1168,10 +1167,8 @@ namespace PELVARA.Api.Client
 				var stream = await response.Content.ReadAsStreamAsync();
 				if (!response.IsSuccessStatusCode)
 				{
-					// A 404 when adding a comment is turned into an empty DataFoundResponse with
-					// no exception. Every other failure status carries an
-					// InternalServerApiException.
-					return HandleDataFoundFailure<string>(response.StatusCode, stream);
+					// As in VLS_DeleteRequest, a 404 is reported as a NotFoundApiException.
+					return HandleDataFailure<BaseResponse>(response.StatusCode, stream);
 				}
 
 				return new BaseResponse();
