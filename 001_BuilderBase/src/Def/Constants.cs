@@ -1162,7 +1162,7 @@ namespace Builder.Base.Def
                 return POWER;
             else if (act_direction.StartsWith("g"))
                 return GROUND;
-            else if (act_direction.StartsWith("p"))
+            else if (act_direction.StartsWith("p") && !act_direction.StartsWith("pas"))
                 return POWER;
             else if (act_direction.StartsWith("io"))
                 return INPUTOUTPUT;
