@@ -474,7 +474,7 @@ namespace Builder.Base.Utils
 
     public static int stringToInteger(string num)
     {
-      if (!isNumeric(num)) return 0;
+      if (!isInteger(num)) return 0;
 
       return Convert.ToInt32(num);
     }
@@ -610,10 +610,10 @@ namespace Builder.Base.Utils
               case 1: return 0;
               case 2: return 1;
               case 3: return 2;
-              case 5: return 7;
+              case 5: return 6;
               case 4: return 7;
-              case 6: return 5;
-              case 7: return 4;
+              case 6: return 4;
+              case 7: return 5;
             }
           }
           break;
@@ -622,7 +622,7 @@ namespace Builder.Base.Utils
             switch (child)
             {
               case 0: return 5;
-              case 1: return 7;
+              case 1: return 6;
               case 2: return 4;
               case 3: return 7;
               case 5: return 0;
