@@ -991,6 +991,10 @@ public class Util
                     box.xy1.y = pPoints.xy.y;
                     box.xy2.y = pPoints.xy.y;
                 }
+                else
+                {
+                    boundSelectedPoint(box, pPoints.xy.x, pPoints.xy.y, false);
+                }
             }
             else
             {
@@ -1016,6 +1020,10 @@ public class Util
                         box.xy1.y = pCline.xy1.y;
                         box.xy2.y = pCline.xy1.y;
                     }
+                    else
+                    {
+                        boundSelectedPoint(box, pCline.xy1.x, pCline.xy1.y, false);
+                    }
                 }
                 else
                 {
@@ -1036,6 +1044,10 @@ public class Util
                     box.xy2.x = pCline.xy2.x;
                     box.xy1.y = pCline.xy2.y;
                     box.xy2.y = pCline.xy2.y;
+                }
+                else
+                {
+                    boundSelectedPoint(box, pCline.xy2.x, pCline.xy2.y, false);
                 }
             }
             else
