@@ -143,6 +143,7 @@ AttachedFiles : 0
             Assert.Equal(new[] { 50.0, 60.0 }, new[] { "A", "B" }.Select(n => lib.TextStyles[n].FontHeight));
         }
         finally { File.Delete(path); }
+        Assert.Single(Read("Symbol \"S\"\n Data : 0\n EndData\nEndSymbol").Symbols); // and text to its last keyword
     }
 
     [Theory]

@@ -111,10 +111,10 @@ namespace PELVARA.Core.IO.Scanner
                     continue;
                 }
 
-                // A comment is read up to and including its line break; a comment on the last line
-                // without a break throws at end of file.
+                // A comment is read up to and including its line break, or up to the end of the
+                // data when the last line has no break.
                 break;
-            } while (!underComnment || cur != '\n' && cur != '\r');
+            } while (!EndOfFile() && (!underComnment || cur != '\n' && cur != '\r'));
 
             if (underComnment) { return XLRType.Comment; }
 
