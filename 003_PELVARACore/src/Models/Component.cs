@@ -231,9 +231,8 @@ namespace PELVARA.Core.Models
                 }
             }
 
-            // A missing key yields the literal "Vendor", not null, so callers cannot tell a
-            // missing key from a stored "Vendor" value.
-            return "Vendor";
+            // A missing key yields null, so callers can tell it apart from any stored value.
+            return null;
         }
 
         /// <summary>
