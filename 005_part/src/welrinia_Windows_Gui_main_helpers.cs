@@ -416,8 +416,8 @@ internal class FrameShape : ShapeBase2
         // The outline sits at height wall on the z axis and uses the inner size, so it is drawn
         // inside the walls and not on the outer edge.
         geometry = new CurvedSegment(color.ColorName(), new Vector3D(0f, 0f, wall), depth, innerWidth, innerHeight, 0f, false, 0f, 0f, false);
-        outerWidth = breadth;
-        outerHeight = length;
+        outerWidth = length;
+        outerHeight = breadth;
         style = GeometryBase.ShapeKind.Frame;
     }
 }
