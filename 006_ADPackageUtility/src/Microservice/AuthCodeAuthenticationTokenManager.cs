@@ -5,6 +5,7 @@ using System;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace AD.Package.Utility.Microservice
@@ -22,6 +23,7 @@ namespace AD.Package.Utility.Microservice
         private readonly IHttpClientFactory m_ClientFactory;
         private readonly ILogger m_Logger;
         private DiscoveryCache m_DiscoveryCache;
+        private readonly SemaphoreSlim m_TokenFetchLock = new SemaphoreSlim(1, 1);
         public AuthCodeAuthenticationTokenManager(IHttpClientFactory clientFactory, IAuthCodeLoginProvider authCodeLoginProvider, AccessTokensCacheManager accessTokensCacheManager, IOptions<BaseApiSettings> settings, ILogger<AuthCodeAuthenticationTokenManager> logger)
         {
             m_ClientFactory = clientFactory ?? throw new ArgumentNullException(nameof(clientFactory));
@@ -66,16 +68,29 @@ namespace AD.Package.Utility.Microservice
             AccessTokenCacheEntry currentAccessToken = m_AccessTokensCacheManager.GetAccessToken(m_Settings.GetCacheKey);
             if (currentAccessToken == null || currentAccessToken.IsTokenExpired)
             {
-                // we need to refetch a token ourselves
-                TokenResponse accessToken = await GetNewToken(currentAccessToken);
-                m_AccessTokensCacheManager.AddOrUpdateToken(m_Settings.GetCacheKey, accessToken);
+                await m_TokenFetchLock.WaitAsync();
+                try
+                {
+                    // another caller may have stored a valid token while this one waited
+                    currentAccessToken = m_AccessTokensCacheManager.GetAccessToken(m_Settings.GetCacheKey);
+                    if (currentAccessToken != null && !currentAccessToken.IsTokenExpired)
+                        return new AccessTokenValue(currentAccessToken.Token);
 
-                // fetch token from cache again so we get the refreshed credentials
-                currentAccessToken = m_AccessTokensCacheManager.GetAccessToken(m_Settings.GetCacheKey);
+                    // we need to refetch a token ourselves
+                    TokenResponse accessToken = await GetNewToken(currentAccessToken);
+                    m_AccessTokensCacheManager.AddOrUpdateToken(m_Settings.GetCacheKey, accessToken);
 
-                // If the cache does not keep the new token, this re-read yields null and
-                // dereferencing it throws.
-                return new AccessTokenValue(currentAccessToken.Token);
+                    // fetch token from cache again so we get the refreshed credentials
+                    currentAccessToken = m_AccessTokensCacheManager.GetAccessToken(m_Settings.GetCacheKey);
+
+                    // If the cache does not keep the new token, this re-read yields null and
+                    // dereferencing it throws.
+                    return new AccessTokenValue(currentAccessToken.Token);
+                }
+                finally
+                {
+                    m_TokenFetchLock.Release();
+                }
             }
             else
             {
