@@ -40,7 +40,7 @@ namespace AD.Package.Utility.Microservice
             request.Headers.Remove("AuthContent");
             
             // Only the first AuthContent value is used; with no header the request goes out
-            // without authorization unless a token is cached.
+            // without authorization.
             var token = await GetPasswordToken(authContent?.FirstOrDefault());
             if(token != null)
             {
@@ -49,13 +49,17 @@ namespace AD.Package.Utility.Microservice
             return await base.SendAsync(request, cancellationToken);
         }
         /// <summary>
-        /// A cached token is reused whatever the header holds, so requests with other credentials
-        /// under the same cache key get that token.
+        /// A cached token is reused only for requests carrying the same header content.
         /// </summary>
         private async Task<AccessTokenValue> GetPasswordToken(string authContent)
         {
-            var token = m_AccessTokensCacheManager.GetToken(m_Settings.GetCacheKey);
-            if (token == null && authContent != null)
+            if (authContent == null)
+            {
+                return null;
+            }
+            var cacheKey = $"{m_Settings.GetCacheKey}:{authContent}";
+            var token = m_AccessTokensCacheManager.GetToken(cacheKey);
+            if (token == null)
             {
                 var decryptedContent = PasswordHeaderAuthenticationContent.DecryptContent(authContent);
                 token = await GetNewPasscodeToken(decryptedContent.UserName, decryptedContent.Password);
@@ -63,7 +67,7 @@ namespace AD.Package.Utility.Microservice
                 // without an Authorization header.
                 if (!token.IsError)
                 {
-                    m_AccessTokensCacheManager.AddOrUpdateToken(m_Settings.GetCacheKey, token);
+                    m_AccessTokensCacheManager.AddOrUpdateToken(cacheKey, token);
                 } else
                 {
                     token = null;
