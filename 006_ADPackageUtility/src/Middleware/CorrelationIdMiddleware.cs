@@ -33,7 +33,8 @@ public class CorrelationIdMiddleware
         // When the header is absent, correlationId is empty and FirstOrDefault yields null, so a
         // new GUID is used.
         context.Request.Headers.TryGetValue(m_Options.HeaderKey, out var correlationId);
-        var id = correlationId.FirstOrDefault() ?? Guid.NewGuid().ToString();
+        var id = correlationId.FirstOrDefault();
+        if (string.IsNullOrEmpty(id)) id = Guid.NewGuid().ToString();
 
         // Throws if an id already exists in this flow, for example when the middleware is
         // registered twice.
