@@ -48,7 +48,7 @@ public class ServerSideTests
             var failed = await client.GetAsync("/fail");
             Assert.Equal(HttpStatusCode.InternalServerError, failed.StatusCode);
             var error = JObject.Parse(await failed.Content.ReadAsStringAsync());
-            Assert.Equal("boom", (string)error["error_message"]);
+            Assert.Equal("An unexpected error occurred.", (string)error["error_message"]);
             Assert.Equal((int)ErrorType.Failure, (int)error["error_id"]);
         }
     }

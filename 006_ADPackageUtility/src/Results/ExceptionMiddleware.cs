@@ -39,9 +39,9 @@ public class ExceptionHandlingMiddleware
     private Task HandleExceptionAsync(HttpContext httpContext, Exception exception)
     {
         m_Logger.LogError(exception, exception.Message);
-        // Serialized with Newtonsoft so the Error attribute names apply; the exception message is
-        // sent to the client as-is.
-        var result = JsonConvert.SerializeObject(Error.Failure("Failure", exception.Message));
+        // Serialized with Newtonsoft so the Error attribute names apply; only a generic message is
+        // sent to the client, the details are logged above.
+        var result = JsonConvert.SerializeObject(Error.Failure("Failure", "An unexpected error occurred."));
         httpContext.Response.ContentType = "application/json";
         httpContext.Response.StatusCode = (int)HttpStatusCode.InternalServerError;
         // If the response has already started, setting headers and status throws, and that
