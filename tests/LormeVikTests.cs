@@ -55,6 +55,11 @@ public class LormeVikTests : IClassFixture<StubServerFixture>
         File.Delete(tokenFile);
         Assert.True(await api.CheckULAccess());
         Assert.False(File.Exists(tokenFile));
+
+        // a cache file cut short is signed in over
+        File.WriteAllBytes(tokenFile, cached.Take(8).ToArray());
+        Assert.True(await new ULApiService().CheckULAccess());
+        Assert.NotEqual(8, new FileInfo(tokenFile).Length);
     }
 
     [Fact]

@@ -151,11 +151,16 @@ public class ULApiService {
                 if (File.Exists(tokenStoreFile)) {
                     // The cache holds one length-prefixed string written by BinaryWriter.Write.
                     // Reading and writing must keep this matching format.
-                    using (System.IO.FileStream stream = File.Open(tokenStoreFile, FileMode.Open))
-                    using (BinaryReader reader = new BinaryReader(stream)) {
-                        string jsonToken = reader.ReadString();
-                        token = JsonSerializer.Deserialize<AccessTokenValue>(jsonToken);
-                        if (token != null) tokenManager.SetToken(token);
+                    try {
+                        using (System.IO.FileStream stream = File.Open(tokenStoreFile, FileMode.Open))
+                        using (BinaryReader reader = new BinaryReader(stream)) {
+                            string jsonToken = reader.ReadString();
+                            token = JsonSerializer.Deserialize<AccessTokenValue>(jsonToken);
+                            if (token != null) tokenManager.SetToken(token);
+                        }
+                    } catch (Exception) {
+                        // An unreadable cache is ignored; a fresh token below overwrites it.
+                        token = null;
                     }
                 }
                 // A cached token may be expired, so the check runs again after loading it.
