@@ -1,8 +1,8 @@
 /* Stub (not part of the program): stand-in for the licence library el_util.dll, which can't be
  * had here. It has the six functions that 005's ElNativeMethods declares and refuses every call:
  * no location is set, no feature is checked out, put back or rechecked, and el_message tells so.
- * Built as libel_util.so next to the program by 005_part/Program.csproj (cc), and mapped for Mono
- * by the dllmap in 005_part/App.config. Nothing here grants a licence. */
+ * Built as libel_util.so next to the program by Program/Program.csproj (cc), and mapped for Mono
+ * by the dllmap in Program/App.config. Nothing here grants a licence. */
 #include <string.h>
 
 #define REFUSED 1
