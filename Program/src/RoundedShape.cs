@@ -25,9 +25,9 @@ internal sealed class RoundedShape : ShapeBase2
         double baseHeight = 0.5;
         Vector3D basePoint = new Vector3D(0.0, 0.0, elevation);
         // Each width is halved to give a radius.
-        geometry = new mi(palette.ColorName(), new Vector3D(0.0, 0.0, elevation + baseHeight), height - baseHeight, innerWidth / 2.0);
+        geometry = new Cylinder(palette.ColorName(), new Vector3D(0.0, 0.0, elevation + baseHeight), height - baseHeight, innerWidth / 2.0);
         // The base is added as a connection part, not as the collision part.
-        connectionList.Add(new mi(palette.ColorName(), basePoint, baseHeight, outerWidth / 2.0));
+        connectionList.Add(new Cylinder(palette.ColorName(), basePoint, baseHeight, outerWidth / 2.0));
 
         this.offsetX = offsetX;
         this.offsetY = offsetY;

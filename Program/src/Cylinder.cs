@@ -1,12 +1,12 @@
 /// <summary>
 /// A cylinder standing on its origin: a height and a radius.
 /// </summary>
-internal sealed class mi : GeometryBase
+internal sealed class Cylinder : GeometryBase
 {
     private double height;
     private double radius;
 
-    internal mi(string name, Vector3D origin, double height, double radius) : base(name, origin)
+    internal Cylinder(string name, Vector3D origin, double height, double radius) : base(name, origin)
     {
         this.height = height;
         this.radius = radius;
