@@ -79,9 +79,9 @@ public class StartupTests : IClassFixture<StubServerFixture>, IDisposable
 
     Ui BehindLicence()
     {
-        var downloader = new ContentDownloader();
-        downloader.mnp(new[] { library });
-        return new Ui(() => StartupRunner.Run(downloader, new UpdateChecker(), new ElNativeMethods()));
+        var folderFinder = new LibraryFolderFinder();
+        folderFinder.SetArguments(new[] { library });
+        return new Ui(() => StartupRunner.Run(folderFinder, new UpdateChecker(), new ElNativeMethods()));
     }
 
     [Fact]

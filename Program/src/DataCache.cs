@@ -53,7 +53,7 @@ public sealed partial class DataCache
     private void Initialize() => names.RemoveAll(string.IsNullOrWhiteSpace);
 
     /// <summary>
-    /// Loads again from the path that the downloader found.
+    /// Loads again from the path that the folder finder found.
     /// </summary>
     internal void ddm(string path)
     {

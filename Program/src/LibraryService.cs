@@ -1,12 +1,12 @@
 /// <summary>
-/// The library behind the main window: its data cache, the downloader that found the library path
+/// The library behind the main window: its data cache, the finder that found the library path
 /// and the update checker, and (LibraryService.UL.cs) the client of the online part library.
 /// </summary>
 internal sealed partial class LibraryService
 {
     private Form mainForm;
     private DataCache cache;
-    private ContentDownloader downloader;
+    private LibraryFolderFinder folderFinder;
     private UpdateChecker updateChecker;
 
     internal LibraryService(Form mainForm, DataCache cache)
@@ -15,7 +15,7 @@ internal sealed partial class LibraryService
         this.cache = cache;
     }
 
-    internal void egi(ContentDownloader contentDownloader) => downloader = contentDownloader;
+    internal void Attach(LibraryFolderFinder libraryFolderFinder) => folderFinder = libraryFolderFinder;
 
-    internal void egi(UpdateChecker checker) => updateChecker = checker;
+    internal void Attach(UpdateChecker checker) => updateChecker = checker;
 }

@@ -16,13 +16,13 @@ internal static partial class StartupRunner
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
 
-        ContentDownloader downloader = new ContentDownloader();
-        downloader.mnp(args);
+        LibraryFolderFinder folderFinder = new LibraryFolderFinder();
+        folderFinder.SetArguments(args);
         // The update check runs inside this constructor before the path check, so it happens even
         // when startup stops below.
         UpdateChecker updateChecker = new UpdateChecker();
         // Stops without loading a project when the check fails.
-        if (!(downloader.iuc()))
+        if (!(folderFinder.LibraryFolderExists()))
         {
             string message = Palette.lfs();
             Log.ShowMessage("Not Found  " + message, message);
@@ -41,14 +41,14 @@ internal static partial class StartupRunner
         }
 
         Log.Info(StringLookup.lho(-537381465));
-        Run(downloader, updateChecker, project);
+        Run(folderFinder, updateChecker, project);
     }
 
     /// <summary>
     /// The start behind the licence check, with the session that it checked out: views, menus,
     /// services, the library, then the main window until it closes.
     /// </summary>
-    internal static void Run(ContentDownloader downloader, UpdateChecker updateChecker, ExtractionBase project)
+    internal static void Run(LibraryFolderFinder folderFinder, UpdateChecker updateChecker, ExtractionBase project)
     {
         PrepareViews();
         PrepareMenus();
@@ -66,7 +66,7 @@ internal static partial class StartupRunner
 
             DataCache cache = new DataCache(Palette.lcs, project);
 
-            cache.ddm(downloader.itu());
+            cache.ddm(folderFinder.LibraryFolder());
 
             // The progress form opens only when the user confirms with OK.
             if (cache.mch())
@@ -88,8 +88,8 @@ internal static partial class StartupRunner
             // Set after the main form exists and before Application.Run, which blocks until the
             // main form closes.
             Palette.lfj = new LibraryService(mainForm, cache);
-            Palette.lfj.egi(downloader);
-            Palette.lfj.egi(updateChecker);
+            Palette.lfj.Attach(folderFinder);
+            Palette.lfj.Attach(updateChecker);
             Application.Run(mainForm);
 
             Log.Info("main end");
