@@ -92,6 +92,7 @@ public class BuilderBaseTests
         part.Library = "Passives";
         var pack = dbPack.Create(lib.lPack, "RESC1608X55");
         pack.Description = "Chip resistor";
+        pack.Category = "R&C \"thin\" <1%>";
         pack.Pin_Pitch = 15000;
         pack.origin.x = -250;
         var view = dbView.Create(pack.lView, "Footprint");
@@ -115,7 +116,16 @@ public class BuilderBaseTests
         Assert.Equal(("Footprint", "-12000,-5000,12000,5000", 2), (view2.name, Str(view2.bBox), view2.lPin.Count));
         Assert.Equal(("1", "A", -7500, 2), (pin2.pinNumber, pin2.pinName, pin2.origin.x, pin2.rotation));
         Assert.Equal(("R?", 100, 1000, Justify.CENTERCENTER), (label2.label, label2.origin.x, label2.height, label2.justify));
+        Assert.Equal(pack.Category, pack2.Category);
         Assert.Equal(text, Write(back));
+
+        // a pack saved on its own, under another name
+        string f = System.IO.Path.GetTempFileName();
+        using (var w = new StreamWriter(f)) db_save.saveForm(w, pack, null, "R&C 0603");
+        var saved = dbPack.Create(new System.Collections.ArrayList(), "");
+        using (var r = new XmlTextReader(f)) { r.MoveToContent(); xmlReader.reader_Pack(r, saved); }
+        File.Delete(f);
+        Assert.Equal(("R&C 0603", pack.Category), (saved.name, saved.Category));
     }
 
     [Fact]
@@ -189,6 +199,9 @@ public class BuilderBaseTests
         Extract.orBoundBox(b, Pt(-5, -5));
         Extract.orBoundBox(b, Pt(-1, -2));
         Assert.Equal(("-5,-5,-1,-2", "-5,-5,-1,-2"), (Str(a), Str(b)));
+        int x1 = 10, y1 = 0, x2 = 0, y2 = -5;
+        Extract.orderPair(ref x1, ref y1, ref x2, ref y2);
+        Assert.Equal((0, -5, 10, 0), (x1, y1, x2, y2));
     }
 
     [Fact]
@@ -221,6 +234,8 @@ public class BuilderBaseTests
 
         Assert.Equal(5, Mathematic.getHypotenusRightTriangle(3, 4));
         Assert.Equal(135, Mathematic.rtnSlopeDegrees(Pt(0, 0), Pt(-1, 1)), 6);
+        var vertical = Path(new System.Collections.ArrayList(), 0, 0, 0, 5).lPoints;
+        Assert.Equal(double.PositiveInfinity, Mathematic.rtnSlope((dbPoints)vertical[0], (dbPoints)vertical[1]));
         double x = 0, y = 0;
         Assert.True(Mathematic.doPathsCross(0, 0, 10, 10, 0, 10, 10, 0, ref x, ref y));
         Assert.Equal((5, 5), (Math.Round(x, 6), Math.Round(y, 6)));

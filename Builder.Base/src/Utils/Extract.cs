@@ -864,7 +864,7 @@ namespace Builder.Base.Utils
       }
     }
 
-    public static void orderPair(int x1, int y1, int x2, int y2)
+    public static void orderPair(ref int x1, ref int y1, ref int x2, ref int y2)
     {
       int temp;
 

@@ -94,8 +94,7 @@ namespace Builder.Base.Utils
             }
         }
         /// <summary>
-        /// A vertical segment returns 1.0 rather than infinity, which matches a 45-degree slope.
-        /// Callers cannot tell the two apart.
+        /// A vertical segment returns positive infinity.
         /// </summary>
         public static double rtnSlope(dbPoints pPt1, dbPoints pPt2)
         {
@@ -114,7 +113,7 @@ namespace Builder.Base.Utils
             }
             else
             {
-                return (1.0);
+                return (double.PositiveInfinity);
             }
         }
         /// <summary>

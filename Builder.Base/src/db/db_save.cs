@@ -1,4 +1,5 @@
 using System.IO;
+using System.Security;
 using Builder.Base;
 
 namespace Builder.Base.db
@@ -41,26 +42,25 @@ namespace Builder.Base.db
 	    fp.WriteLine("<Pack ");
 	    // The name argument is written instead of pPack.name, so a pack can be saved under another
 	    // name.
-	    fp.WriteLine("  name=\"" + name + "\"");
-	    // Values are joined in as they are, without escaping, so a quote, ampersand or angle
-	    // bracket in a string field breaks the XML.
-	    fp.WriteLine("  assignedName=\"" + pPack.assignedName + "\"");
-	    fp.WriteLine("  Alt_Pin_List=\"" + pPack.Alt_Pin_List + "\"");
-	    fp.WriteLine("  Category=\"" + pPack.Category + "\"");
-	    fp.WriteLine("  picture=\"" + pPack.picture + "\"");	// o.k. original file references
-	    fp.WriteLine("  Family=\"" + pPack.Family + "\"");		// o.k. ~family reference only
-	    fp.WriteLine("  Calculator=\"" + pPack.Calculator + "\"");
-	    fp.WriteLine("  Units=\"" + pPack.Units + "\"");		// o.k. punch list
-	    fp.WriteLine("  Fiducial=\"" + pPack.Fiducial + "\"");
-	    fp.WriteLine("  Thermal=\"" + pPack.Thermal + "\"");
-	    fp.WriteLine("  Terminal=\"" + pPack.Terminal + "\"");
-	    fp.WriteLine("  Body_Orientation=\"" + pPack.Body_Orientation +   "\"");
-	    fp.WriteLine("  Pin_Rotated=\"" + pPack.Pin_Rotated + "\"");
-	    fp.WriteLine("  Pin_Mirror_Horiz=\"" + pPack.Pin_Mirror_Horiz + "\"");
-	    fp.WriteLine("  Pin_Mirror_Vert=\"" + pPack.Pin_Mirror_Vert + "\"");
-	    fp.WriteLine("  Setting=\"" + pPack.Setting + "\"");
-	    fp.WriteLine("  Pin_1_Start=\"" + pPack.Pin_1_Start + "\"");
-	    fp.WriteLine("  Pad_2_Location=\"" + pPack.Pad_2_Location + "\"");
+	    fp.WriteLine("  name=\"" + SecurityElement.Escape(name) + "\"");
+	    // String fields are escaped, so a quote, ampersand or angle bracket stays in the value.
+	    fp.WriteLine("  assignedName=\"" + SecurityElement.Escape(pPack.assignedName) + "\"");
+	    fp.WriteLine("  Alt_Pin_List=\"" + SecurityElement.Escape(pPack.Alt_Pin_List) + "\"");
+	    fp.WriteLine("  Category=\"" + SecurityElement.Escape(pPack.Category) + "\"");
+	    fp.WriteLine("  picture=\"" + SecurityElement.Escape(pPack.picture) + "\"");	// o.k. original file references
+	    fp.WriteLine("  Family=\"" + SecurityElement.Escape(pPack.Family) + "\"");		// o.k. ~family reference only
+	    fp.WriteLine("  Calculator=\"" + SecurityElement.Escape(pPack.Calculator) + "\"");
+	    fp.WriteLine("  Units=\"" + SecurityElement.Escape(pPack.Units) + "\"");		// o.k. punch list
+	    fp.WriteLine("  Fiducial=\"" + SecurityElement.Escape(pPack.Fiducial) + "\"");
+	    fp.WriteLine("  Thermal=\"" + SecurityElement.Escape(pPack.Thermal) + "\"");
+	    fp.WriteLine("  Terminal=\"" + SecurityElement.Escape(pPack.Terminal) + "\"");
+	    fp.WriteLine("  Body_Orientation=\"" + SecurityElement.Escape(pPack.Body_Orientation) +   "\"");
+	    fp.WriteLine("  Pin_Rotated=\"" + SecurityElement.Escape(pPack.Pin_Rotated) + "\"");
+	    fp.WriteLine("  Pin_Mirror_Horiz=\"" + SecurityElement.Escape(pPack.Pin_Mirror_Horiz) + "\"");
+	    fp.WriteLine("  Pin_Mirror_Vert=\"" + SecurityElement.Escape(pPack.Pin_Mirror_Vert) + "\"");
+	    fp.WriteLine("  Setting=\"" + SecurityElement.Escape(pPack.Setting) + "\"");
+	    fp.WriteLine("  Pin_1_Start=\"" + SecurityElement.Escape(pPack.Pin_1_Start) + "\"");
+	    fp.WriteLine("  Pad_2_Location=\"" + SecurityElement.Escape(pPack.Pad_2_Location) + "\"");
 	    // Numbers use ToString in the current culture, so a comma decimal separator ends up in the
 	    // file on such systems.
 	    fp.WriteLine("  Pins_Total=\"" + pPack.Pins_Total.ToString() + "\"");
@@ -78,12 +78,12 @@ namespace Builder.Base.db
 	    fp.WriteLine("  Pins_Row_6=\"" + pPack.Pins_Row_6.ToString() + "\"");
 	    fp.WriteLine("  Pins_A2=\"" + pPack.Pins_A2.ToString() + "\"");
 	    fp.WriteLine("  Pins_B2=\"" + pPack.Pins_B2.ToString() + "\"");
-	    fp.WriteLine("  Pins_Offset_1=\"" + pPack.Pins_Offset_1 + "\"");
-	    fp.WriteLine("  Pins_Offset_2=\"" + pPack.Pins_Offset_2 + "\"");
-	    fp.WriteLine("  Pins_Offset_3=\"" + pPack.Pins_Offset_3 + "\"");
-	    fp.WriteLine("  Pins_Offset_4=\"" + pPack.Pins_Offset_4 + "\"");
-	    fp.WriteLine("  Pins_Offset_5=\"" + pPack.Pins_Offset_5 + "\"");
-	    fp.WriteLine("  Pins_Offset_6=\"" + pPack.Pins_Offset_6 + "\"");
+	    fp.WriteLine("  Pins_Offset_1=\"" + SecurityElement.Escape(pPack.Pins_Offset_1) + "\"");
+	    fp.WriteLine("  Pins_Offset_2=\"" + SecurityElement.Escape(pPack.Pins_Offset_2) + "\"");
+	    fp.WriteLine("  Pins_Offset_3=\"" + SecurityElement.Escape(pPack.Pins_Offset_3) + "\"");
+	    fp.WriteLine("  Pins_Offset_4=\"" + SecurityElement.Escape(pPack.Pins_Offset_4) + "\"");
+	    fp.WriteLine("  Pins_Offset_5=\"" + SecurityElement.Escape(pPack.Pins_Offset_5) + "\"");
+	    fp.WriteLine("  Pins_Offset_6=\"" + SecurityElement.Escape(pPack.Pins_Offset_6) + "\"");
 	    fp.WriteLine("  Pins_Left=\"" + pPack.Pins_Left.ToString() + "\"");
 	    fp.WriteLine("  Pins_Bottom=\"" + pPack.Pins_Bottom.ToString() + "\"");
 	    fp.WriteLine("  Pins_Right=\"" + pPack.Pins_Right.ToString() + "\"");
@@ -127,7 +127,7 @@ namespace Builder.Base.db
 	    fp.WriteLine("  L1_Max=\"" + pPack.L1_Max.ToString() + "\"");
 	    fp.WriteLine("  L2_Min=\"" + pPack.L2_Min.ToString() + "\"");
 	    fp.WriteLine("  L2_Max=\"" + pPack.L2_Max.ToString() + "\"");
-	    fp.WriteLine("  Ball_Type=\"" + pPack.Ball_Type + "\"");
+	    fp.WriteLine("  Ball_Type=\"" + SecurityElement.Escape(pPack.Ball_Type) + "\"");
 	    fp.WriteLine("  Ball_Size=\"" + pPack.Ball_Size.ToString() + "\"");
 	    fp.WriteLine("  Lead_Size=\"" + pPack.Lead_Size.ToString() + "\"");
 	    fp.WriteLine("  Lead_Size_Min=\"" + pPack.Lead_Size_Min.ToString() + "\"");
@@ -135,10 +135,10 @@ namespace Builder.Base.db
 	    fp.WriteLine("  Lead_Size_X=\"" + pPack.Lead_Size_X.ToString() + "\"");
 	    fp.WriteLine("  Lead_Size_Y=\"" + pPack.Lead_Size_Y.ToString() + "\"");
 	    fp.WriteLine("  Thickness=\"" + pPack.Thickness.ToString() + "\"");
-	    fp.WriteLine("  Mount_Style=\"" + pPack.Mount_Style + "\"");
-	    fp.WriteLine("  Body_Style=\"" + pPack.Body_Style + "\"");
-	    fp.WriteLine("  Sections=\"" + pPack.Sections + "\"");		// o.k. "type=" classs membership attribute
-	    fp.WriteLine("  Pin_Syntax=\"" + pPack.Pin_Syntax + "\"");		// o.k. "type=" and class membership attribute
+	    fp.WriteLine("  Mount_Style=\"" + SecurityElement.Escape(pPack.Mount_Style) + "\"");
+	    fp.WriteLine("  Body_Style=\"" + SecurityElement.Escape(pPack.Body_Style) + "\"");
+	    fp.WriteLine("  Sections=\"" + SecurityElement.Escape(pPack.Sections) + "\"");		// o.k. "type=" classs membership attribute
+	    fp.WriteLine("  Pin_Syntax=\"" + SecurityElement.Escape(pPack.Pin_Syntax) + "\"");		// o.k. "type=" and class membership attribute
 	    fp.WriteLine("  A=\"" + pPack.A.ToString() + "\"");
 	    fp.WriteLine("  B=\"" + pPack.B.ToString() + "\"");
 	    fp.WriteLine("  C=\"" + pPack.C.ToString() + "\"");
@@ -158,8 +158,8 @@ namespace Builder.Base.db
 	    fp.WriteLine("  Courtyard_Excess=\"" + pPack.Courtyard_Excess.ToString() + "\"");
 	    fp.WriteLine("  Naming_Place_Grid=\"" + pPack.Naming_Place_Grid.ToString() + "\"");
 	    fp.WriteLine("  padShapeOverride=\""  + pPack.padShapeOverride.ToString() + "\"");
-	    fp.WriteLine("  Pad_Shape=\"" + pPack.Pad_Shape + "\"");
-	    fp.WriteLine("  Pad_Shape_Pin_1=\"" + pPack.Pad_Shape_Pin_1 + "\"");
+	    fp.WriteLine("  Pad_Shape=\"" + SecurityElement.Escape(pPack.Pad_Shape) + "\"");
+	    fp.WriteLine("  Pad_Shape_Pin_1=\"" + SecurityElement.Escape(pPack.Pad_Shape_Pin_1) + "\"");
 
 	    // The newline inside the text plus WriteLine's own line ending leave a blank line after
 	    // the start tag.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Security;
 using System.Windows.Forms;
 
 namespace Builder.Base.db
@@ -1584,44 +1585,44 @@ namespace Builder.Base.db
         public static void writer_Pack(StreamWriter fp, dbPack pPack)
         {
             fp.WriteLine("<Pack ");
-            fp.WriteLine(" name=\"" + pPack.name + "\"");
-            fp.WriteLine(" assignedName=\"" + pPack.assignedName + "\"");
+            fp.WriteLine(" name=\"" + SecurityElement.Escape(pPack.name) + "\"");
+            fp.WriteLine(" assignedName=\"" + SecurityElement.Escape(pPack.assignedName) + "\"");
             fp.WriteLine(" useSetting=\"" + pPack.useSetting.ToString() + "\"");
             fp.WriteLine(" useCalculatorSetting=\"" + pPack.useCalculatorSetting.ToString() + "\"");
             fp.WriteLine(" state=\"" + pPack.state.ToString() + "\"");
-            fp.WriteLine(" Alt_Pin_List=\"" + pPack.Alt_Pin_List + "\"");
+            fp.WriteLine(" Alt_Pin_List=\"" + SecurityElement.Escape(pPack.Alt_Pin_List) + "\"");
             fp.WriteLine(" units=\"" + pPack.units.ToString() + "\"");
-            fp.WriteLine(" Category=\"" + pPack.Category + "\"");
-            fp.WriteLine(" picture=\"" + pPack.picture + "\"");
-            fp.WriteLine(" Family=\"" + pPack.Family + "\"");
-            fp.WriteLine(" Calculator=\"" + pPack.Calculator + "\"");
+            fp.WriteLine(" Category=\"" + SecurityElement.Escape(pPack.Category) + "\"");
+            fp.WriteLine(" picture=\"" + SecurityElement.Escape(pPack.picture) + "\"");
+            fp.WriteLine(" Family=\"" + SecurityElement.Escape(pPack.Family) + "\"");
+            fp.WriteLine(" Calculator=\"" + SecurityElement.Escape(pPack.Calculator) + "\"");
             // Units and units are separate fields written under different attribute names, so both
             // appear in the output.
-            fp.WriteLine(" Units=\"" + pPack.Units + "\"");
-            fp.WriteLine(" Library=\"" + pPack.Library + "\"");
-            fp.WriteLine(" Jedec_Name=\"" + pPack.Jedec_Name + "\"");
-            fp.WriteLine(" Description=\"" + pPack.Description + "\"");
-            fp.WriteLine(" Mfg=\"" + pPack.Mfg + "\"");
-            fp.WriteLine(" Mfg_Pkg_Name=\"" + pPack.Mfg_Pkg_Name + "\"");
-            fp.WriteLine(" Mfg_Pkg_Code=\"" + pPack.Mfg_Pkg_Code + "\"");
-            fp.WriteLine(" Mfg_Pkg_Desc=\"" + pPack.Mfg_Pkg_Desc + "\"");
-            fp.WriteLine(" Address=\"" + pPack.Address + "\"");
-            fp.WriteLine(" npInfo=\"" + pPack.npInfo + "\"");
-            fp.WriteLine(" Fiducial=\"" + pPack.Fiducial + "\"");
-            fp.WriteLine(" Thermal=\"" + pPack.Thermal + "\"");
-            fp.WriteLine(" Terminal=\"" + pPack.Terminal + "\"");
-            fp.WriteLine(" Body_Orientation=\"" + pPack.Body_Orientation + "\"");
-            fp.WriteLine(" Pin_Rotated=\"" + pPack.Pin_Rotated + "\"");
-            fp.WriteLine(" Pin_Mirror_Horiz=\"" + pPack.Pin_Mirror_Horiz + "\"");
-            fp.WriteLine(" Pin_Mirror_Vert=\"" + pPack.Pin_Mirror_Vert + "\"");
-            fp.WriteLine(" Setting=\"" + pPack.Setting + "\"");
-            fp.WriteLine(" Polarity_Marker=\"" + pPack.Polarity_Marker + "\"");
+            fp.WriteLine(" Units=\"" + SecurityElement.Escape(pPack.Units) + "\"");
+            fp.WriteLine(" Library=\"" + SecurityElement.Escape(pPack.Library) + "\"");
+            fp.WriteLine(" Jedec_Name=\"" + SecurityElement.Escape(pPack.Jedec_Name) + "\"");
+            fp.WriteLine(" Description=\"" + SecurityElement.Escape(pPack.Description) + "\"");
+            fp.WriteLine(" Mfg=\"" + SecurityElement.Escape(pPack.Mfg) + "\"");
+            fp.WriteLine(" Mfg_Pkg_Name=\"" + SecurityElement.Escape(pPack.Mfg_Pkg_Name) + "\"");
+            fp.WriteLine(" Mfg_Pkg_Code=\"" + SecurityElement.Escape(pPack.Mfg_Pkg_Code) + "\"");
+            fp.WriteLine(" Mfg_Pkg_Desc=\"" + SecurityElement.Escape(pPack.Mfg_Pkg_Desc) + "\"");
+            fp.WriteLine(" Address=\"" + SecurityElement.Escape(pPack.Address) + "\"");
+            fp.WriteLine(" npInfo=\"" + SecurityElement.Escape(pPack.npInfo) + "\"");
+            fp.WriteLine(" Fiducial=\"" + SecurityElement.Escape(pPack.Fiducial) + "\"");
+            fp.WriteLine(" Thermal=\"" + SecurityElement.Escape(pPack.Thermal) + "\"");
+            fp.WriteLine(" Terminal=\"" + SecurityElement.Escape(pPack.Terminal) + "\"");
+            fp.WriteLine(" Body_Orientation=\"" + SecurityElement.Escape(pPack.Body_Orientation) + "\"");
+            fp.WriteLine(" Pin_Rotated=\"" + SecurityElement.Escape(pPack.Pin_Rotated) + "\"");
+            fp.WriteLine(" Pin_Mirror_Horiz=\"" + SecurityElement.Escape(pPack.Pin_Mirror_Horiz) + "\"");
+            fp.WriteLine(" Pin_Mirror_Vert=\"" + SecurityElement.Escape(pPack.Pin_Mirror_Vert) + "\"");
+            fp.WriteLine(" Setting=\"" + SecurityElement.Escape(pPack.Setting) + "\"");
+            fp.WriteLine(" Polarity_Marker=\"" + SecurityElement.Escape(pPack.Polarity_Marker) + "\"");
             fp.WriteLine(" Polarity_Angle=\"" + pPack.Polarity_Angle.ToString() + "\"");
             fp.WriteLine(" Polarity_Key_Width=\"" + pPack.Polarity_Key_Width.ToString() + "\"");
             fp.WriteLine(" Polarity_Key_Height=\"" + pPack.Polarity_Key_Height.ToString() + "\"");
-            fp.WriteLine(" Pin_1_Start=\"" + pPack.Pin_1_Start + "\"");
-            fp.WriteLine(" Pin_1_Is_Mechanical=\"" + pPack.Pin_1_Is_Mechanical + "\"");
-            fp.WriteLine(" Pad_2_Location=\"" + pPack.Pad_2_Location + "\"");
+            fp.WriteLine(" Pin_1_Start=\"" + SecurityElement.Escape(pPack.Pin_1_Start) + "\"");
+            fp.WriteLine(" Pin_1_Is_Mechanical=\"" + SecurityElement.Escape(pPack.Pin_1_Is_Mechanical) + "\"");
+            fp.WriteLine(" Pad_2_Location=\"" + SecurityElement.Escape(pPack.Pad_2_Location) + "\"");
             fp.WriteLine(" Pin_1_Start_Angle=\"" + pPack.Pin_1_Start_Angle.ToString() + "\"");
             fp.WriteLine(" Pins_Total=\"" + pPack.Pins_Total.ToString() + "\"");
             fp.WriteLine(" Pins_Search=\"" + pPack.Pins_Search.ToString() + "\"");
@@ -1638,13 +1639,13 @@ namespace Builder.Base.db
             fp.WriteLine(" Pins_Row_6=\"" + pPack.Pins_Row_6.ToString() + "\"");
             fp.WriteLine(" Pins_A2=\"" + pPack.Pins_A2.ToString() + "\"");
             fp.WriteLine(" Pins_B2=\"" + pPack.Pins_B2.ToString() + "\"");
-            fp.WriteLine(" Pins_Offset_1=\"" + pPack.Pins_Offset_1 + "\"");
-            fp.WriteLine(" Pins_Offset_2=\"" + pPack.Pins_Offset_2 + "\"");
-            fp.WriteLine(" Pins_Offset_3=\"" + pPack.Pins_Offset_3 + "\"");
-            fp.WriteLine(" Pins_Offset_4=\"" + pPack.Pins_Offset_4 + "\"");
-            fp.WriteLine(" Pins_Offset_5=\"" + pPack.Pins_Offset_5 + "\"");
-            fp.WriteLine(" Pins_Offset_6=\"" + pPack.Pins_Offset_6 + "\"");
-            fp.WriteLine(" Pin_Center=\"" + pPack.Pin_Center + "\"");
+            fp.WriteLine(" Pins_Offset_1=\"" + SecurityElement.Escape(pPack.Pins_Offset_1) + "\"");
+            fp.WriteLine(" Pins_Offset_2=\"" + SecurityElement.Escape(pPack.Pins_Offset_2) + "\"");
+            fp.WriteLine(" Pins_Offset_3=\"" + SecurityElement.Escape(pPack.Pins_Offset_3) + "\"");
+            fp.WriteLine(" Pins_Offset_4=\"" + SecurityElement.Escape(pPack.Pins_Offset_4) + "\"");
+            fp.WriteLine(" Pins_Offset_5=\"" + SecurityElement.Escape(pPack.Pins_Offset_5) + "\"");
+            fp.WriteLine(" Pins_Offset_6=\"" + SecurityElement.Escape(pPack.Pins_Offset_6) + "\"");
+            fp.WriteLine(" Pin_Center=\"" + SecurityElement.Escape(pPack.Pin_Center) + "\"");
             fp.WriteLine(" Pins_Left=\"" + pPack.Pins_Left.ToString() + "\"");
             fp.WriteLine(" Pins_Bottom=\"" + pPack.Pins_Bottom.ToString() + "\"");
             fp.WriteLine(" Pins_Right=\"" + pPack.Pins_Right.ToString() + "\"");
@@ -1658,7 +1659,7 @@ namespace Builder.Base.db
             fp.WriteLine(" B_Min=\"" + pPack.B_Min.ToString() + "\"");
             fp.WriteLine(" B_Max=\"" + pPack.B_Max.ToString() + "\"");
             fp.WriteLine(" B_Nom=\"" + pPack.B_Nom.ToString() + "\"");
-            fp.WriteLine(" Calculate_T_Value=\"" + pPack.Calculate_T_Value + "\"");
+            fp.WriteLine(" Calculate_T_Value=\"" + SecurityElement.Escape(pPack.Calculate_T_Value) + "\"");
             fp.WriteLine(" T=\"" + pPack.T.ToString() + "\"");
             fp.WriteLine(" T_2=\"" + pPack.T_2.ToString() + "\"");
             fp.WriteLine(" T_Min=\"" + pPack.T_Min.ToString() + "\"");
@@ -1702,7 +1703,7 @@ namespace Builder.Base.db
             fp.WriteLine(" L2_Min=\"" + pPack.L2_Min.ToString() + "\"");
             fp.WriteLine(" L2_Max=\"" + pPack.L2_Max.ToString() + "\"");
             fp.WriteLine(" L2_Nom=\"" + pPack.L2_Nom.ToString() + "\"");
-            fp.WriteLine(" Ball_Type=\"" + pPack.Ball_Type + "\"");
+            fp.WriteLine(" Ball_Type=\"" + SecurityElement.Escape(pPack.Ball_Type) + "\"");
             fp.WriteLine(" Ball_Size=\"" + pPack.Ball_Size.ToString() + "\"");
             fp.WriteLine(" Lead_Size=\"" + pPack.Lead_Size.ToString() + "\"");
             fp.WriteLine(" Lead_Size_Min=\"" + pPack.Lead_Size_Min.ToString() + "\"");
@@ -1711,12 +1712,12 @@ namespace Builder.Base.db
             fp.WriteLine(" Lead_Size_Y=\"" + pPack.Lead_Size_Y.ToString() + "\"");
             fp.WriteLine(" Thru_Hole_Wire_Length=\"" + pPack.Thru_Hole_Wire_Length.ToString() + "\"");
             fp.WriteLine(" Thickness=\"" + pPack.Thickness.ToString() + "\"");
-            fp.WriteLine(" Mount_Style=\"" + pPack.Mount_Style + "\"");
-            fp.WriteLine(" Body_Style=\"" + pPack.Body_Style + "\"");
-            fp.WriteLine(" Include_Flange=\"" + pPack.Include_Flange + "\"");
-            fp.WriteLine(" LED_Color=\"" + pPack.LED_Color + "\"");
-            fp.WriteLine(" Sections=\"" + pPack.Sections + "\"");
-            fp.WriteLine(" Pin_Syntax=\"" + pPack.Pin_Syntax + "\"");
+            fp.WriteLine(" Mount_Style=\"" + SecurityElement.Escape(pPack.Mount_Style) + "\"");
+            fp.WriteLine(" Body_Style=\"" + SecurityElement.Escape(pPack.Body_Style) + "\"");
+            fp.WriteLine(" Include_Flange=\"" + SecurityElement.Escape(pPack.Include_Flange) + "\"");
+            fp.WriteLine(" LED_Color=\"" + SecurityElement.Escape(pPack.LED_Color) + "\"");
+            fp.WriteLine(" Sections=\"" + SecurityElement.Escape(pPack.Sections) + "\"");
+            fp.WriteLine(" Pin_Syntax=\"" + SecurityElement.Escape(pPack.Pin_Syntax) + "\"");
             fp.WriteLine(" A=\"" + pPack.A.ToString() + "\"");
             fp.WriteLine(" B=\"" + pPack.B.ToString() + "\"");
             fp.WriteLine(" C=\"" + pPack.C.ToString() + "\"");
@@ -1737,17 +1738,17 @@ namespace Builder.Base.db
             fp.WriteLine(" Courtyard_Excess=\"" + pPack.Courtyard_Excess.ToString() + "\"");
             fp.WriteLine(" Naming_Place_Grid=\"" + pPack.Naming_Place_Grid.ToString() + "\"");
             fp.WriteLine(" padShapeOverride=\"" + pPack.padShapeOverride.ToString() + "\"");
-            fp.WriteLine(" Pad_Shape=\"" + pPack.Pad_Shape + "\"");
-            fp.WriteLine(" Pad_Shape_Pin_1=\"" + pPack.Pad_Shape_Pin_1 + "\"");
-            fp.WriteLine(" Pin_Style=\"" + pPack.Pin_Style + "\"");
+            fp.WriteLine(" Pad_Shape=\"" + SecurityElement.Escape(pPack.Pad_Shape) + "\"");
+            fp.WriteLine(" Pad_Shape_Pin_1=\"" + SecurityElement.Escape(pPack.Pad_Shape_Pin_1) + "\"");
+            fp.WriteLine(" Pin_Style=\"" + SecurityElement.Escape(pPack.Pin_Style) + "\"");
             fp.WriteLine(" Pin_Thickness=\"" + pPack.Pin_Thickness.ToString() + "\"");
             fp.WriteLine(" Pin_Body_Height=\"" + pPack.Pin_Body_Height.ToString() + "\"");
             fp.WriteLine(" lastVarianceSeq=\"" + pPack.lastVarianceSeq.ToString() + "\"");
             // The origin is written as a point, and origin_pin and originType as raw values right
             // after it.
             fp.WriteLine(" origin=\"(" + pPack.origin.x.ToString() + ":" + pPack.origin.y.ToString() + ")\"");
-            fp.WriteLine(" origin_pin=\"" + pPack.origin_pin + "\"");
-            fp.WriteLine(" originType=\"" + pPack.originType + "\"");
+            fp.WriteLine(" origin_pin=\"" + SecurityElement.Escape(pPack.origin_pin) + "\"");
+            fp.WriteLine(" originType=\"" + SecurityElement.Escape(pPack.originType) + "\"");
             fp.WriteLine(">\n");
             for (int i0 = 0; i0 < pPack.lView.Count; i0++)
             {
