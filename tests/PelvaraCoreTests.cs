@@ -102,6 +102,8 @@ AttachedFiles : 0
     {
         var text = Xlr + "# \u00b5\u00ff\r\n";
         Assert.Equal(text, new BXLReader().Read(new BXLWriter().Write(new StringBuilder(text))).ToString());
+        // a character past the 8-bit table is written as '?'
+        Assert.Equal("R 10?", new BXLReader().Read(new BXLWriter().Write(new StringBuilder("R 10\u03a9"))).ToString());
     }
 
     // Files use '.' for decimals whatever the culture of the machine that reads them.

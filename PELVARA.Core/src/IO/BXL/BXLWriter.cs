@@ -75,9 +75,9 @@ namespace PELVARA.Core.IO.BXL
             foreach (var curChar in data.ToString())
             {
                 input = 0;
-                // A character is used directly as an index, so values above 255 go past the
-                // 256-entry table.
-                var curNode = tree.getNodeByValue(curChar);
+                // A character is used directly as an index into the 256-entry table; one above 255
+                // is written as '?'.
+                var curNode = tree.getNodeByValue(curChar > 255 ? '?' : curChar);
 
                 // The path bits are collected leaf-first, so bit 0 is the step next to the leaf
                 // and bit numBits is the step from the root; the loop below sends them root first.
