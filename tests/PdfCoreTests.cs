@@ -95,6 +95,25 @@ public class PdfCoreTests
 
         Assert.Equal(cells, Cells(result, type == ExtractionType.TABLE ? 1 : 0));
         Assert.Equal(negated, Negated((Dictionary<int, List<int>>)result.ExtendedProperties[PDFExtractionData.CELLS_TO_NEGATE]));
+        // the next extraction leaves the exported strikes alone
+        data.Initialize("p2", 0, 2);
+        Assert.Equal(negated, Negated((Dictionary<int, List<int>>)result.ExtendedProperties[PDFExtractionData.CELLS_TO_NEGATE]));
+    }
+
+    // A table wider than the target's first 20 data columns keeps every column.
+    [Fact]
+    public void WideTableKeepsEveryColumn()
+    {
+        var data = new PDFExtractionData();
+        data.initialize(new DataTable());
+        data.Initialize("p1", 0, 22);
+        var row = data.AddRow();
+        for (var c = 0; c < 22; c++) data.AddColumnData(row, c, "c" + c, c == 21);
+        var result = new DataTable();
+        data.exportTo(result);
+
+        Assert.Equal(string.Join(" ", Enumerable.Range(0, 22).Select(c => "c" + c)), Cells(result, 1));
+        Assert.Equal("0,22", Negated((Dictionary<int, List<int>>)result.ExtendedProperties[PDFExtractionData.CELLS_TO_NEGATE]));
     }
 
     [Theory]

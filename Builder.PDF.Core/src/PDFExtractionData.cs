@@ -371,8 +371,8 @@ namespace Builder.PDF.Core
         }
 
         /// <summary>
-        /// The caller's table then holds the same negation dictionary instance as this object, not
-        /// a copy.
+        /// The caller's table then holds its own copy of the negation dictionary, which a later
+        /// reset of this object leaves alone.
         /// </summary>
         public void copyTo(DataTable newTable)
         {
@@ -387,7 +387,7 @@ namespace Builder.PDF.Core
                 newTable.Rows.Add(row.ItemArray);
 
             //need to copy to negate list
-            newTable.ExtendedProperties.Add(CELLS_TO_NEGATE, negateDict);
+            newTable.ExtendedProperties.Add(CELLS_TO_NEGATE, negateDict.ToDictionary(e => e.Key, e => new List<int>(e.Value)));
 
         }
 
@@ -472,14 +472,17 @@ namespace Builder.PDF.Core
 
         public void appendTableData(DataTable toTable)
         {
-            // An empty target gets a pin group column plus 20 data columns; imported rows with
-            // more columns than this lose the extras.
+            // An empty target gets a pin group column plus 20 data columns; since ImportRow matches
+            // columns by name, any column of this extraction that the target lacks is added too.
             if (toTable.Columns.Count == 0)
             {
                 toTable.Columns.Add(PIN_GRPNAME);
                 for (int c = 0; c < 20; c++)
                     toTable.Columns.Add(c.ToString());
             }
+            foreach (DataColumn col in extractedTable.Columns)
+                if (!toTable.Columns.Contains(col.ColumnName))
+                    toTable.Columns.Add(col.ColumnName);
 
             int prevRowCnt = toTable.Rows.Count;
             // Read before importing, so it is the group of the last row from earlier extractions.
