@@ -515,9 +515,11 @@ namespace PELVARA.Api.Client
 			var apiCall = await ApiHelpers.GetExport_DownloadBxl(m_RemoteServiceBaseUrl, partUniqueId);
 			var response = await m_HttpClient.GetAsync(apiCall, HttpCompletionOption.ResponseHeadersRead);
 			// The request uses ResponseHeadersRead, so the file body streams to the caller instead
-			// of being buffered in memory first. The returned stream must be disposed.
+			// of being buffered in memory first. The returned stream must be disposed, and a
+			// failed response is disposed here, as its body is never read.
 			if (!response.IsSuccessStatusCode)
 			{
+				response.Dispose();
 				// A part with no binary file gives an empty DataFoundResponse rather than an
 				// error.
 				if (response.StatusCode == System.Net.HttpStatusCode.NotFound)
